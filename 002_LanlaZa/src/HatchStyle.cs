@@ -1,0 +1,9 @@
+namespace LanlaZa
+{
+    public enum HatchStyle
+    {
+        vicHatchStyleNormal = 0,
+        vicHatchStyleOuter = 1,
+        vicHatchStyleIgnore = 2
+    }
+}

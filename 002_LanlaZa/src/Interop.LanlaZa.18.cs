@@ -1,0 +1,164 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace LanlaZa {
+	[ComImport]
+	[Guid("8011c178-7e36-11d1-bc5a-0060089608a4")]
+	[TypeLibType((short)4176U)]
+	[DefaultMember("Handle")]
+	public interface IIcadShape : IIcadEntity {
+		[DispId(1610743812)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: ComAliasName("LanlaZa.ULONG_PTR")]
+		ulong _handitem();
+		[DispId(1610743813)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void GetXData([In][MarshalAs(UnmanagedType.BStr)] string AppName, [In][Out][MarshalAs(UnmanagedType.Struct)] ref object TypeArray, [In][Out][MarshalAs(UnmanagedType.Struct)] ref object DataArray);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610743814)]
+		void SetXData([In][MarshalAs(UnmanagedType.Struct)] object TypeArray, [In][MarshalAs(UnmanagedType.Struct)] object DataArray);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610743815)]
+		void Delete();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610743817)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Dictionary GetExtensionDictionary();
+		[DispId(1610809358)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		SelectionSet ArrayPolar([In]int NumberOfObjects, [In]double IncludedAngle, [In][MarshalAs(UnmanagedType.Interface)] Point CenterPoint, [In][MarshalAs(UnmanagedType.Interface)] Point PointOnAxis, [In]bool RotateObjects = false);
+		[DispId(1610809359)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		SelectionSet ArrayRectangular([In]int NumberOfRows, [In]int NumberOfColumns, [In]int NumberOfLevels, [In]double GapBetweenRows, [In]double GapBetweenColumns, [In]double GapBetweenLevels);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809360)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Entity Copy();
+		[DispId(1610809361)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Erase();
+		[DispId(1610809362)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void GetBoundingBox([In][Out][MarshalAs(UnmanagedType.Interface)] ref Point MinPoint, [In][Out][MarshalAs(UnmanagedType.Interface)] ref Point MaxPoint);
+		[DispId(1610809363)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Highlight([In]bool HighlightFlag);
+		[DispId(1610809364)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Points IntersectWith([In][MarshalAs(UnmanagedType.IDispatch)] object IntersectingObject, [In]IntersectOptions Option);
+		[DispId(1610809365)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Points Divide([In]int NumberOfParts, [In][Optional][MarshalAs(UnmanagedType.Struct)] object BlockName);
+		[DispId(1610809366)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Entity Mirror([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2, [In]bool MakeCopy = true);
+		[DispId(1610809367)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Entity Mirror3D([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2, [In][MarshalAs(UnmanagedType.Interface)] Point Point3, [In]bool MakeCopy = true);
+		[DispId(1610809368)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Move([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2);
+		[DispId(1610809369)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Rotate([In][MarshalAs(UnmanagedType.Interface)] Point BasePoint, [In]double RotationAngle);
+		[DispId(1610809370)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Rotate3D([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2, [In]double RotationAngle);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809371)]
+		void ScaleEntity([In][MarshalAs(UnmanagedType.Interface)] Point BasePoint, [In]double ScaleFactor);
+		[DispId(1610809372)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void TransformBy([In][MarshalAs(UnmanagedType.Interface)] Matrix Matrix);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809373)]
+		void Update();
+	}
+
+	[ComImport]
+	[Guid("8011c179-7e36-11d1-bc5a-0060089608a4")]
+	[TypeLibType((short)4176U)]
+	[DefaultMember("Handle")]
+	public interface IIcadSolid : IIcadEntity {
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610743812)]
+		[return: ComAliasName("LanlaZa.ULONG_PTR")]
+		ulong _handitem();
+		[DispId(1610743813)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void GetXData([In][MarshalAs(UnmanagedType.BStr)] string AppName, [In][Out][MarshalAs(UnmanagedType.Struct)] ref object TypeArray, [In][Out][MarshalAs(UnmanagedType.Struct)] ref object DataArray);
+		[DispId(1610743814)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void SetXData([In][MarshalAs(UnmanagedType.Struct)] object TypeArray, [In][MarshalAs(UnmanagedType.Struct)] object DataArray);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610743815)]
+		void Delete();
+		[DispId(1610743817)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Dictionary GetExtensionDictionary();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809358)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		SelectionSet ArrayPolar([In]int NumberOfObjects, [In]double IncludedAngle, [MarshalAs(UnmanagedType.Interface)][In] Point CenterPoint, [MarshalAs(UnmanagedType.Interface)][In] Point PointOnAxis, [In]bool RotateObjects = false);
+		[DispId(1610809359)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		SelectionSet ArrayRectangular([In]int NumberOfRows, [In]int NumberOfColumns, [In]int NumberOfLevels, [In]double GapBetweenRows, [In]double GapBetweenColumns, [In]double GapBetweenLevels);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809360)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Entity Copy();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809361)]
+		void Erase();
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809362)]
+		void GetBoundingBox([In][Out][MarshalAs(UnmanagedType.Interface)] ref Point MinPoint, [In][Out][MarshalAs(UnmanagedType.Interface)] ref Point MaxPoint);
+		[DispId(1610809363)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Highlight([In]bool HighlightFlag);
+		[DispId(1610809364)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		Points IntersectWith([MarshalAs(UnmanagedType.IDispatch)][In] object IntersectingObject, [In]IntersectOptions Option);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809365)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Points Divide([In]int NumberOfParts, [In][Optional][MarshalAs(UnmanagedType.Struct)] object BlockName);
+		[DispId(1610809366)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		Entity Mirror([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2, [In]bool MakeCopy = true);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809367)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		Entity Mirror3D([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2, [In][MarshalAs(UnmanagedType.Interface)] Point Point3, [In]bool MakeCopy = true);
+		[DispId(1610809368)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Move([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2);
+		[DispId(1610809369)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Rotate([In][MarshalAs(UnmanagedType.Interface)] Point BasePoint, [In]double RotationAngle);
+		[DispId(1610809370)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Rotate3D([In][MarshalAs(UnmanagedType.Interface)] Point Point1, [In][MarshalAs(UnmanagedType.Interface)] Point Point2, [In]double RotationAngle);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1610809371)]
+		void ScaleEntity([In][MarshalAs(UnmanagedType.Interface)] Point BasePoint, [In]double ScaleFactor);
+		[DispId(1610809372)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void TransformBy([In][MarshalAs(UnmanagedType.Interface)] Matrix Matrix);
+		[DispId(1610809373)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Update();
+	}
+}

@@ -1,0 +1,137 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace LanlaZa
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("8011C1BB-7E36-11D1-BC5A-0060089608A4")]
+    [DefaultMember("Handle")]
+    [ComImport]
+    public class TableClass : IIcadTable, Table
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610743812)]
+        [return: ComAliasName("LanlaZa.ULONG_PTR")]
+        public virtual extern ulong _handitem();
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610743813)]
+        public virtual extern void GetXData([In][MarshalAs(UnmanagedType.BStr)] string AppName, [In][Out][MarshalAs(UnmanagedType.Struct)] ref object TypeArray, [In][Out][MarshalAs(UnmanagedType.Struct)] ref object DataArray);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610743814)]
+        public virtual extern void SetXData([In][MarshalAs(UnmanagedType.Struct)] object TypeArray, [In][MarshalAs(UnmanagedType.Struct)] object DataArray);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610743815)]
+        public virtual extern void Delete();
+
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610743817)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Dictionary GetExtensionDictionary();
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809358)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern SelectionSet ArrayPolar([In] int NumberOfObjects, [In] double IncludedAngle, [MarshalAs(UnmanagedType.Interface), In] Point CenterPoint, [MarshalAs(UnmanagedType.Interface), In] Point PointOnAxis, [In] bool RotateObjects = false);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809359)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern SelectionSet ArrayRectangular([In] int NumberOfRows, [In] int NumberOfColumns, [In] int NumberOfLevels, [In] double GapBetweenRows, [In] double GapBetweenColumns, [In] double GapBetweenLevels);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809360)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Entity Copy();
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809361)]
+        public virtual extern void Erase();
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809362)]
+        public virtual extern void GetBoundingBox([In][Out][MarshalAs(UnmanagedType.Interface)] ref Point MinPoint, [In][Out][MarshalAs(UnmanagedType.Interface)] ref Point MaxPoint);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809363)]
+        public virtual extern void Highlight([In] bool HighlightFlag);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809364)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Points IntersectWith([MarshalAs(UnmanagedType.IDispatch), In] object IntersectingObject, [In] IntersectOptions Option);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809365)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Points Divide([In] int NumberOfParts, [Optional][In][MarshalAs(UnmanagedType.Struct)] object BlockName);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809366)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Entity Mirror([MarshalAs(UnmanagedType.Interface), In] Point Point1, [MarshalAs(UnmanagedType.Interface), In] Point Point2, [In] bool MakeCopy = true);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809367)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Entity Mirror3D([MarshalAs(UnmanagedType.Interface), In] Point Point1, [MarshalAs(UnmanagedType.Interface), In] Point Point2, [MarshalAs(UnmanagedType.Interface), In] Point Point3, [In] bool MakeCopy = true);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809368)]
+        public virtual extern void Move([MarshalAs(UnmanagedType.Interface), In] Point Point1, [MarshalAs(UnmanagedType.Interface), In] Point Point2);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809369)]
+        public virtual extern void Rotate([MarshalAs(UnmanagedType.Interface), In] Point BasePoint, [In] double RotationAngle);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809370)]
+        public virtual extern void Rotate3D([MarshalAs(UnmanagedType.Interface), In] Point Point1, [MarshalAs(UnmanagedType.Interface), In] Point Point2, [In] double RotationAngle);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809371)]
+        public virtual extern void ScaleEntity([MarshalAs(UnmanagedType.Interface), In] Point BasePoint, [In] double ScaleFactor);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809372)]
+        public virtual extern void TransformBy([MarshalAs(UnmanagedType.Interface), In] Matrix Matrix);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610809373)]
+        public virtual extern void Update();
+
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874896)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetText([In] int Row, [In] int col);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874897)]
+        public virtual extern void SetText([In] int Row, [In] int col, [MarshalAs(UnmanagedType.BStr), In] string Text);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874898)]
+        public virtual extern void InsertColumns([In] int col, [In] double Width, [In] int cols);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874899)]
+        public virtual extern void InsertRows([In] int Row, [In] double Height, [In] int Rows);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874900)]
+        public virtual extern void SetRowHeight([In] int Row, [In] double Height);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874901)]
+        public virtual extern void SelectCell([In][MarshalAs(UnmanagedType.Interface)] Point wpt, [In][MarshalAs(UnmanagedType.Interface)] Point wvwVec, [In][MarshalAs(UnmanagedType.Interface)] Point wvwxvec, [In] double wxaper, [In] double wyaper, [In] bool allowOutside, out int resultRowIndex, out int resultColumnIndex);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [DispId(1610874902)]
+        public virtual extern void HitTest([In][MarshalAs(UnmanagedType.Interface)] Point wpt, [In][MarshalAs(UnmanagedType.Interface)] Point wvwVec, out int resultRowIndex, out int resultColumnIndex);
+    }
+}
