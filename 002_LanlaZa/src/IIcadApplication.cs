@@ -59,5 +59,9 @@ namespace LanlaZa
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60020036)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Vector CreateVectorInterface(double x, double y, double z);
+        string Caption { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        Document ActiveDocument { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        int ProcessID { get; }
+        Preferences Preferences { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

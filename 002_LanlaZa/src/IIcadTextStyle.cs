@@ -27,5 +27,8 @@ namespace LanlaZa {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Dictionary GetExtensionDictionary();
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string FontFile { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        double Height { get; [param: In] set; }
     }
 }

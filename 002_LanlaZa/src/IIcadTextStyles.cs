@@ -24,5 +24,6 @@ namespace LanlaZa {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         TextStyle Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
+        int Count { get; }
     }
 }

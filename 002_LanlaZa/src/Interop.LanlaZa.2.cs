@@ -89,6 +89,10 @@ using System;
         [DispId(0x60020036)]
         [return: MarshalAsAttribute(UnmanagedType.Interface)]
         public virtual extern Vector CreateVectorInterface([In] double x, [In] double y, [In] double z);
+        public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern Document ActiveDocument { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern int ProcessID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern Preferences Preferences { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     public enum ArrangeStyle {

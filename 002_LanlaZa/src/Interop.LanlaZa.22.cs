@@ -20,6 +20,7 @@ public virtual extern IEnumerator GetEnumerator();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Linetype Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(0x60020006), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Load([In, MarshalAs(UnmanagedType.BStr)] string LinetypeName, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
     }
@@ -108,6 +109,7 @@ public virtual extern IEnumerator GetEnumerator();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020009)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Dictionary GetExtensionDictionary();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [SpecialName, DispId(0x60040008), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern double get_DashLengthAt(int Index);
         [DispId(0x60040008), MethodImpl(MethodImplOptions.InternalCall), SpecialName]

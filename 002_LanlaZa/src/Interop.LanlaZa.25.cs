@@ -24,6 +24,9 @@ namespace LanlaZa
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60020009), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern Dictionary GetExtensionDictionary();
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string FontFile { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern double Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
     }
 
     [ComImport, Guid("8011C14E-7E36-11D1-BC5A-0060089608A4"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), DefaultMember("Item")]
@@ -38,6 +41,7 @@ namespace LanlaZa
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern TextStyle Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, DefaultMember("Handle"), Guid("8011C1AC-7E36-11D1-BC5A-0060089608A4"), ClassInterface(ClassInterfaceType.None)]

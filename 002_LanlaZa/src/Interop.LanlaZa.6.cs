@@ -91,6 +91,8 @@ namespace LanlaZa
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x60020053)]
         public virtual extern void SendCommand([MarshalAs(UnmanagedType.BStr)] string command);
+        public virtual extern TextStyles TextStyles { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern Linetypes Linetypes { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [Guid("8011C112-7E36-11D1-BC5A-0060089608A4")]

@@ -63,6 +63,8 @@ namespace LanlaZa
         void LoadShapeFile([In, MarshalAs(UnmanagedType.BStr)] string FileName);
         [DispId(0x60020053)]
         void SendCommand([MarshalAs(UnmanagedType.BStr)] string command);
+        TextStyles TextStyles { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        Linetypes Linetypes { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [Guid("8011C102-7E36-11D1-BC5A-0060089608A4"), TypeLibType(0x1050), DefaultMember("Item"), ComImport]
