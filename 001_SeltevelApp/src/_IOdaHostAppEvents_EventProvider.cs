@@ -724,12 +724,12 @@ namespace SeltevelApp
         }
 
         /// <summary>
-        /// Runs Finalize directly and then suppresses the finalizer, so finalization does not run a
-        /// second time during collection.
+        /// Runs Finalize through reflection, since C# cannot call it directly, and then suppresses
+        /// the finalizer, so finalization does not run a second time during collection.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            typeof(_IOdaHostAppEvents_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

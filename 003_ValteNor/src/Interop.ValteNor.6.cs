@@ -5,6 +5,8 @@ namespace ValteNor
 
     public enum ACAD_COLOR { }
     public enum ACAD_LWEIGHT { }
+    public enum AcAngleUnits { }
+    public enum AcCoordinateSystem { }
     public enum AcExtendOption { }
     public enum AcHatchObjectType { }
     public enum AcHatchStyle { }
@@ -14,11 +16,14 @@ namespace ValteNor
     public enum AcSectionGeneration { }
     public enum AcSectionType { }
     public enum AcUnderlayLayerOverrideType { }
+    public enum AcUnits { }
+    public enum AcZoomScaleType { }
 
     public interface AcadAcCmColor { }
     public interface AcadDatabase { }
     public interface AcadDictionary { }
     public interface AcadHyperlinks { }
+    public interface AcadObject { }
     public interface AcadSection { }
     public interface AcadTextStyle { }
 
