@@ -783,6 +783,13 @@ namespace quavito
                 xDoc.LoadXml(data);
                 XmlNodeList list = xDoc.GetElementsByTagName("TextHeight");
 
+                currentHeightList = new List<HeightItem>();
+                foreach (XmlNode node in list)
+                {
+                    string attributeDisplaytext = node.Attributes["DisplayText"].Value;
+                    hmlXML[attributeDisplaytext] = node.InnerXml;
+                    currentHeightList.Add(new HeightItem { DisplayMember = attributeDisplaytext, ValueMember = node.InnerXml });
+                }
             }
 
 
