@@ -14,6 +14,8 @@ namespace Tests.Quavito
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), "quavito-" + Guid.NewGuid().ToString("N"));
         private readonly string appPath = GblVal.AppPath;
         private readonly Dictionary<string, Control> controls = GblVal.ControlsCollection;
+        private readonly LanlaZa.Application icadApp = GblVal.icadApp;
+        private readonly string acadexe = GblVal.acadexe;
         private readonly List<HeightItem> heights = DLLWraper.currentHeightList;
         private readonly Dictionary<FieldInfo, object> properties = typeof(Properties)
             .GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)
@@ -32,10 +34,29 @@ namespace Tests.Quavito
             return path;
         }
 
+        // runs the job, closing each message box it shows; returns how many it closed
+        protected static int CloseMessagesDuring(Action job)
+        {
+            int closed = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    for (int i = Application.OpenForms.Count - 1; i >= 0; i--, closed++)
+                        Application.OpenForms[i].Close();
+                };
+                timer.Start();
+                job();
+            }
+            return closed;
+        }
+
         public void Dispose()
         {
             GblVal.AppPath = appPath;
             GblVal.ControlsCollection = controls;
+            GblVal.icadApp = icadApp;
+            GblVal.acadexe = acadexe;
             DLLWraper.currentHeightList = heights;
             foreach (var p in properties)
                 p.Key.SetValue(null, p.Value);
