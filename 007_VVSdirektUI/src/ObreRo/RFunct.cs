@@ -101,7 +101,10 @@ namespace ObreRo {
 				return;
 			}
 		}
-		internal static string ReadValueHKUser(string sid, string subKey, string keyName) {
+		public static string[] ReadSubKeysHKUser(string sid, string subKey) {
+			return ReadSubKeys(Registry.Users, sid + "\\" + subKey);
+		}
+		public static string ReadValueHKUser(string sid, string subKey, string keyName) {
 			RegistryKey key = Registry.Users;
 			RegistryKey pkey = null;
 			try {

@@ -1,4 +1,4 @@
-namespace Properties
+namespace SecureApp.Properties
 {
     /// <summary>
     ///   En sträng med lokaliserade resurser som osv.
@@ -25,7 +25,7 @@ namespace Properties
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SecureApp.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
