@@ -28,6 +28,9 @@ namespace ObreRo
         /// Signature of the cleanup callback: no arguments and no return value.
         /// </summary>
         public delegate void delCleanup();
+
+        /// <summary>The user's answer: Yes starts the cleanup (or the new installation after it), No ends.</summary>
+        public BDialogResult Result { get; set; }
         /// <summary>
         /// Invoked by btnYes_Click in confirmation mode and by a successful login. It must be
         /// assigned before then, because invoking a null delegate throws NullReferenceException.
@@ -81,7 +84,7 @@ namespace ObreRo
                 // Otherwise the panel explains what must be closed first.
                 if (TelmeNix.GblVal.IsCADClosed && TelmeNix.GblVal.IsFilesClosed)
                 {
-                    if (VVSDirectUI.GblVal.get_LicenseExported())
+                    if (VVSDirectUI.GblVal.LicenseExported)
                     {
                         txtbMessagefinish.Text = "IxdeRo VVS licens är exporterad.Reparation är slutförd.\nVill ni starta installation av IxdeRo VVS?";
                         // Puts a blank line at the top of the second text row, only when the

@@ -21,7 +21,7 @@ namespace ObreRo
     /// only the file it is given, apart from the static Vars settings it reads and the one flag
     /// readRes may set.
     /// </summary>
-    public class Copyfile
+    public partial class Copyfile
     {
         /// <summary>
         /// Upper-case extension appended when readRes rebuilds a drawing resource name from the

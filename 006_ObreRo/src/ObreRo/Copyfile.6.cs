@@ -18,7 +18,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace ObreRo
 { 
-    public class Copyfile
+    public partial class Copyfile
     {
         #region "copy the license info after an update"
         public static bool CopyValueFromRegistry()

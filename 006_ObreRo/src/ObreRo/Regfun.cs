@@ -315,6 +315,28 @@ namespace ObreRo
                 }
             }
         }
+        /// <summary>doAutoCAD, with the products it finds ({name, path, key}) put in the given list instead of Vars.acadList.</summary>
+        public void doAutoCADReturn(string curKey, ref ArrayList list)
+        {
+            ArrayList acadList = Vars.acadList;
+            Vars.acadList = list;
+            try
+            {
+                doAutoCAD(curKey);
+            }
+            finally
+            {
+                Vars.acadList = acadList;
+            }
+        }
+
+        /// <summary>The registry keys of the CAD products that doAutoCAD finds under the given key.</summary>
+        public string[] GetRegKeydoCAD(string curKey)
+        {
+            ArrayList list = new ArrayList();
+            doAutoCADReturn(curKey, ref list);
+            return list.Cast<string[]>().Select(k => k[2]).ToArray();
+        }
         public double ConvertToDouble(string value)
         {
             double result = 0;

@@ -271,7 +271,7 @@ namespace ObreRo
                     msg2.AppendLine("Efter att hela uppdateringen är slutförd samt att ni har startat progeCAD minst en gång statar ni åter installationen av IxdeRo VVS.");
                     if (Convert.ToString(ar[0]).ToLower().Contains("2018"))
                     {
-                        if (Convert.ToString(ar[3]) != null)
+                        if (ar.Length > 3 && Convert.ToString(ar[3]) != null)
                         {
                             
                             Version testVer = new Version(Convert.ToString(ar[3]));

@@ -492,7 +492,7 @@ namespace ObreRo
             // Start building the assembly that will be produced
             parameters.GenerateInMemory = false;
             parameters.GenerateExecutable = false;
-            parameters.OutputAssembly = GblVal.get_AppPath() + @"\" + GblVal.vvsfilename + "Cls.dll";
+            parameters.OutputAssembly = GblVal.AppPath + @"\" + GblVal.vvsfilename + "Cls.dll";
             System.CodeDom.Compiler.CompilerResults results = provider.CompileAssemblyFromSource(parameters, new string[] { template });
             if (results.Errors.HasErrors)
             {
@@ -517,7 +517,7 @@ namespace ObreRo
          
 
             XmlDocument xmldoc = new XmlDocument();
-            GblVal.set_AppPath(cfg.Directory.FullName);
+            GblVal.AppPath = cfg.Directory.FullName;
             xmldoc.Load(cfg.Directory.FullName + @"\" + Vars.vvsfilename + @".config");
             VVSdirektUI.RegisterBL registerBL = new VVSdirektUI.RegisterBL();
             registerBL.DeSerialise(cfg.Directory.FullName + @"\" + Vars.vvsfilename + @".sys");

@@ -458,7 +458,6 @@ namespace ObreRo
             }
         }
 
-        delegate string AsyncCleanup(ProgressBar uiprogress, System.Windows.Threading.Dispatcher _dispatcher);
         void ElevateandExit()
         {
             Elevate();
@@ -530,7 +529,7 @@ namespace ObreRo
                 
                 cleanfrm.Cleanup(strbld.ToString());
                 cleanfrm.ShowDialog();
-                if(cleanfrm.Result==BDialogResult.OK)
+                if(cleanfrm.Result==BDialogResult.Yes)
                 {
                     if (TelmeNix.GblVal.IsCADClosed && TelmeNix.GblVal.IsFilesClosed)
                     {
@@ -569,7 +568,7 @@ namespace ObreRo
                 cleanfrm.Cleanup(strbld.ToString());
 
                 cleanfrm.ShowDialog();
-                if (cleanfrm.Result == BDialogResult.OK)
+                if (cleanfrm.Result == BDialogResult.Yes)
                 {
                     if (TelmeNix.GblVal.IsCADClosed && TelmeNix.GblVal.IsFilesClosed)
                     {

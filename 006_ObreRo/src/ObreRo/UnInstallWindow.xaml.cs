@@ -16,7 +16,6 @@ using Microsoft.Win32;
 
 using System.Xml.Linq;
 using System.IO.Compression;
-using IxdeRo;
 
 using System.IO.Pipes;
 using System.Security.Principal;
@@ -26,7 +25,6 @@ namespace ObreRo
 {
     public partial class UnInstallWindow : Window
     {
-        private static UnInstallWindow _view;
         private string IxdeRoInstallationpath;
         private string requiredhkey;
         private DirectoryInfo rDir;

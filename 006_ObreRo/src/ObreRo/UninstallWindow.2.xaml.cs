@@ -245,17 +245,23 @@ namespace ObreRo
             {
                 System.Windows.Forms.MessageBox.Show("Error: Saknar installations LOG fil. Avinstallationen misslyckades. Kontakta IxdeRo för support", Vars.vvsdirektVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 Vars.UnInstallResult = false;
-                this.Close();
-
+                dispatcher.Invoke(new Action(Close));
+                return false;
             }
             FileInfo uninlogFile = new FileInfo(selectedversion);
             if (!uninlogFile.Exists)
             {
                 System.Windows.Forms.MessageBox.Show("Saknar installations LOG fil. Några filer kunde inte avinstalleras. Kontakta IxdeRo för hjälp.", Vars.vvsdirektVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 Vars.UnInstallResult = false;
-                this.Close();
+                dispatcher.Invoke(new Action(Close));
+                return false;
             }
             FileInfo fileIndexing = new FileInfo(uninlogFile.Directory.FullName + "\\" + Vars.vvsfilename + ".in");
+            if (!fileIndexing.Exists)
+            {
+                dispatcher.Invoke(new Action(() => EnvironmentExit("Error: Systemfiler har blivit modifierade eller raderade. Applikationen kommer inte att starta. Kontakta IxdeRo.")));
+                return false;
+            }
             using (StreamReader sr = new StreamReader(fileIndexing.FullName))
             {
                 string str;
@@ -268,19 +274,14 @@ namespace ObreRo
                     }
                     catch (Exception ex)
                     {
-                        EnvironmentExit("Error: Systemfiler har blivit modifierade eller raderade. Applikationen kommer inte att starta. Kontakta IxdeRo.");
+                        dispatcher.Invoke(new Action(() => EnvironmentExit("Error: Systemfiler har blivit modifierade eller raderade. Applikationen kommer inte att starta. Kontakta IxdeRo.")));
                         return false;
                     }
 
 
                 }
             }
-            if (!fileIndexing.Exists)
-            {
-                EnvironmentExit("Error: Systemfiler har blivit modifierade eller raderade. Applikationen kommer inte att starta. Kontakta IxdeRo.");
-                return false;
-            }
-            string[] filenames = { "VDON.slb", "don.slb", "Dons.slb", "IBB.slb", "ISOL.SLB", "point.slb", "S50-DET.SLB", "S55-DET.slb", "S57-DET.slb", "S57-DETE.slb", "S80-DET.SLB", "V50-2d.slb", "V50-I2D.SLB", "V57KDC.SLB", "V57KDG.slb", "V57KDLD.SLB", "V57KDR.SLB", "VEKY.SLB", "VENT1.SLB", "VENT2.SLB", "VENT21.SLB", "VENT22.SLB", "VENT23.SLB", "VENT3.SLB", "vent50.slb", "VESR.SLB", "VEVE.SLB", "VEVS.SLB", "VS1.SLB", "VS2.SLB", "VS3.SLB", "VSDI.SLB", "VSKY.SLB", "VSSR.SLB", "VSVE.SLB", "vsvent.slb", "VSVS.SLB", "VVSDG.SLB", "VVSGR.SLB", "VVSKY.SLB", "VVSSR.SLB", "VVSVE.SLB", "VVSVS.SLB", "VS50-DET.slb", "KNXSLB.slb", Vars.vvsfilename + "_icon.mnu", Vars.vvsfilename + "UI.dll.config", "icondlg.dll","Interop.Slide.dll","AxInterop.Slide.dll", Vars.vvsfilename + ".chm", "TabControlEX.dll", "help\\" + Vars.vvsfilename + ".chm", "vquavito.dll", "VManagedWrapper.dll", "BVManagedWrapper.dll", "IxdeRoVVSCsBrxMgd.dll", Vars.vvsfilename + "UI.dll", Vars.vvsfilename + ".mnc", Vars.vvsfilename + ".mns", Vars.vvsfilename + ".mnr", Vars.vvsfilename + ".cui", Vars.vvsfilename + ".cuix", "Interop.ZWCAD.dll", "IxdeRoVVS32.zrx", "knx.xml", "IxdeRoRegister.exe", "IxdeRoVVS.install", "IxdeRoVVS_getApplicationStatus.lsp", "IxdeRoVVSgetApplicationStatus.dll", "IxdeRoBATTEUI.dll","IxdeRoVVS_CBATTE.lsp","IxdeRo_BAtte_V4-22-01.lsp","IxdeRoBATTE_v10.scr","IxdeRoBATTE_v11.lsp","IxdeRoBATTEUI.dll","DemoApplication.exe","DocumentFormat.OpenXml.dll","EPPlus.dll","EPPlus.Interfaces.dll","EPPlus.System.Drawing.dll","ExcelUtility.dll","FilterDataGrid.dll"};
+            string[] filenames = TelmeNix.frmMain.VVSFiles();
             List<string> lstfilenames = new List<string>();
             foreach (string s in filenames)
             {
@@ -333,21 +334,21 @@ namespace ObreRo
                     {
                         System.Windows.Forms.MessageBox.Show("Innan avinstallation av " + Vars.vvscaption + " kan utföras måste " + InstalledproductName + " stängas.");
                         Vars.UnInstallResult = false;
-                        this.Close();
+                        dispatcher.Invoke(new Action(Close));
                         break;
                     }
                     catch (System.UnauthorizedAccessException ex)
                     {
                         System.Windows.Forms.MessageBox.Show("Innan avinstallation av " + Vars.vvscaption + " kan utföras måste " + InstalledproductName + " stängas.");
                         Vars.UnInstallResult = false;
-                        this.Close();
+                        dispatcher.Invoke(new Action(Close));
                         return false;
                     }
                     catch (Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show("Error : " + ex.Message, Vars.vvsdirektVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         Vars.UnInstallResult = false;
-                        this.Close();
+                        dispatcher.Invoke(new Action(Close));
                         return false;
                     }
 
@@ -403,21 +404,21 @@ namespace ObreRo
                     {
                         System.Windows.Forms.MessageBox.Show("Innan avinstallation av " + Vars.vvscaption + " kan utföras måste " + InstalledproductName + " stängas.");
                         Vars.UnInstallResult = false;
-                        this.Close();
+                        dispatcher.Invoke(new Action(Close));
                         break;
                     }
                     catch (System.UnauthorizedAccessException ex)
                     {
                         System.Windows.Forms.MessageBox.Show("Innan avinstallation av " + Vars.vvscaption + " kan utföras måste " + InstalledproductName + " stängas.");
                         Vars.UnInstallResult = false;
-                        this.Close();
+                        dispatcher.Invoke(new Action(Close));
                         return false;
                     }
                     catch (Exception ex)
                     {
                         System.Windows.Forms.MessageBox.Show("Error : " + ex.Message, Vars.vvsdirektVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         Vars.UnInstallResult = false;
-                        this.Close();
+                        dispatcher.Invoke(new Action(Close));
                         return false;
                     }
 
@@ -488,7 +489,7 @@ namespace ObreRo
             {
                 System.Windows.Forms.MessageBox.Show("Error : " + ex.Message, Vars.vvsdirektVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 Vars.UnInstallResult = false;
-                this.Close();
+                dispatcher.Invoke(new Action(Close));
             }
 
             updateStatus("");

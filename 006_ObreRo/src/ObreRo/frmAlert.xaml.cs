@@ -17,6 +17,8 @@ namespace ObreRo
       InitializeComponent();
     }
 
+    public BDialogResult Result { get; set; }
+
 
     private void btnYes_Click(object sender, RoutedEventArgs e)
     {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using ObreRo;
 using System.Net.NetworkInformation;
 using System.Resources;
 
@@ -25,25 +26,12 @@ namespace TelmeNix
             {
                 switch (GblVal.filename.ToLower())
                 {
-                    case "ixderobom":
-                        return RemoveFilesFromCADproductPath_BOMm();
 
                     case "ixderovvs":
                         return RemoveFilesFromCADproductPath_VVSm();
 
-                    case "ixderobrand":
-                        return RemoveFilesFromCADproductPath_BRANDm();
-
-                    case "ixderovvslt":
-                        return RemoveFilesFromCADproductPath_VVS_LTm();
-
                     case "ixderoellt":
                         return RemoveFilesFromCADproductPath_EL_LTm();
-
-                    case "ixderoel":
-                        return RemoveFilesFromCADproductPath_ELm();
-                    case "ixderobrandlt":
-                        return RemoveFilesFromCADproductPath_BRAND_LTm();
                     case "ixderotele":
                         return RemoveFilesFromCADproductPath_TELEm();
 

@@ -10,9 +10,7 @@ using Microsoft.Win32;
 using System.Collections;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using xmlClasses;
 using System.Resources;
-using IxdeRo_BRAND_Setup;
 using ObreRo;
 
 namespace TelmeNix

@@ -8,6 +8,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Management;
 using Microsoft.Win32;
+using ObreRo;
 
 namespace TelmeNix
 {

@@ -767,26 +767,8 @@ namespace TelmeNix
             {
                 switch (GblVal.filename.ToLower())
                 {
-                    case "ixderobom":
-                        RemoveFilesFromCADproductPath_BOM();
-                        break;
                     case "ixderovvs":
                         RemoveFilesFromCADproductPath_VVS();
-                        break;
-                    case "ixderobrand":
-                        RemoveFilesFromCADproductPath_BRAND();
-                        break;
-                    case "ixderovvslt":
-                        RemoveFilesFromCADproductPath_VVS_LT();
-                        break;
-                    case "ixderoellt":
-                        RemoveFilesFromCADproductPath_EL_LT();
-                        break;
-                    case "ixderoel":
-                        RemoveFilesFromCADproductPath_EL();
-                        break;
-                    case "ixderobrandlt":
-                        RemoveFilesFromCADproductPath_BRAND_LT();
                         break;
                     case "ixderotele":
                         RemoveFilesFromCADproductPath_TELE();

@@ -294,7 +294,7 @@ namespace TorbeRex.Updater
                         }
                         // acad lt
 
-                        else if (registerData.Last().ToLower().Contains("LT"))
+                        else if (registerData.Last().ToLower().Contains("lt"))
                         {
                             client.DownloadFileAsync(new Uri((string)xml.Root.Element("acadlt_download")), ZipFile);
 

@@ -1,0 +1,6 @@
+namespace ObreRo
+{
+    public partial class RepairCopyfile : DispatcherProgress
+    {
+    }
+}
