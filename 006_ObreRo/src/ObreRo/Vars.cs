@@ -65,8 +65,22 @@ namespace ObreRo
         public static bool UnInstallResult;
         public static bool cutepdfistalled;
 
-        public static CleanupWPF cleanupwpf;
-        public static System.Windows.Controls.ProgressBar progressbar;
+        // The cleanup window and its progress bar are kept as objects, so that Vars loads where WPF
+        // is missing (Mono); only the accessors name the WPF types.
+        private static object cleanupwindow;
+        private static object cleanupprogressbar;
+
+        public static CleanupWPF cleanupwpf
+        {
+            get { return (CleanupWPF)cleanupwindow; }
+            set { cleanupwindow = value; }
+        }
+
+        public static System.Windows.Controls.ProgressBar progressbar
+        {
+            get { return (System.Windows.Controls.ProgressBar)cleanupprogressbar; }
+            set { cleanupprogressbar = value; }
+        }
 
         public static string Encrypt(string value)
         {
