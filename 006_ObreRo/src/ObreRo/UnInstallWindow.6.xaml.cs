@@ -151,7 +151,6 @@ namespace ObreRo
             }
             DisableButtons();
             ShowBackButton();
-            lblUninstallRadioButtons.IsEnabled = true;
             lblUninstallRadioButtons.Visibility = Visibility.Visible;
         }
 
