@@ -21,6 +21,8 @@ namespace Tests.ObreRo
             return typeof(frmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, null);
         }
 
+        private static string[] programs;
+
         private static frmMain LoadCleanup()
         {
             frmMain fm = new frmMain();
@@ -28,7 +30,8 @@ namespace Tests.ObreRo
             fm.FillProductList();
             object list = typeof(frmMain).GetField("uninstallprograms").GetValue(fm);
             IEnumerable checkeditems = (IEnumerable)list.GetType().GetProperty("CheckedItems").GetValue(list, null);
-            TelmeNix.GblVal.selectedVersion = checkeditems.Cast<string>().OrderBy(a => a).First();
+            programs = checkeditems.Cast<string>().ToArray();
+            TelmeNix.GblVal.selectedVersion = programs.OrderBy(a => a).First();
             return fm;
         }
 
@@ -42,8 +45,17 @@ namespace Tests.ObreRo
                     File.WriteAllText(Path.Combine(fx.CadFolder, name), "x");
                 File.WriteAllText(Path.Combine(fx.InstallFolder, "IxdeRoVVS.sys"), "x");
 
-                frmMain fm = LoadCleanup();
-                Assert.Equal(Vars.vvsdirektVersion.ToLower(), TelmeNix.GblVal.selectedVersion.ToLower());
+                Registry.LocalMachine.CreateSubKey(CadFixture.UninstallRoot + @"\OtherProgram 1.0").Close();
+                frmMain fm;
+                try
+                {
+                    fm = LoadCleanup();
+                }
+                finally
+                {
+                    Registry.LocalMachine.DeleteSubKeyTree(CadFixture.UninstallRoot + @"\OtherProgram 1.0");
+                }
+                Assert.Equal(new[] { Vars.vvsdirektVersion.ToLower() }, programs.Select(p => p.ToLower()));
 
                 DirectoryInfo installdir = (DirectoryInfo)Call(fm, "GetInstallationPath");
                 Assert.Equal(fx.InstallFolder, installdir.FullName.TrimEnd('/', '\\'));
