@@ -36,9 +36,9 @@ namespace BATTEUICommands
             
             string windowsDirectory = Environment.SystemDirectory;
             
-            DirectoryInfo directoryInfo = new DirectoryInfo(windowsDirectory);
+            DirectoryInfo directoryInfo = string.IsNullOrEmpty(windowsDirectory) ? null : new DirectoryInfo(windowsDirectory);
             
-            DirectoryInfo parentDir = directoryInfo.Parent;
+            DirectoryInfo parentDir = directoryInfo?.Parent;
 
             Database db = HostApplicationServices.WorkingDatabase;
 
@@ -55,7 +55,7 @@ namespace BATTEUICommands
 
                     if (record.Name != null && record.Name != string.Empty)
                     {
-                        if (!File.Exists(parentDir.FullName + "\\Fonts\\" + record.FileName) &&
+                        if ((parentDir == null || !File.Exists(parentDir.FullName + "\\Fonts\\" + record.FileName)) &&
                             !File.Exists(System.Windows.Forms.Application.StartupPath + "\\Fonts\\" + record.FileName))
                         {
                         }
@@ -239,7 +239,7 @@ namespace BATTEUICommands
                         else if (GblVal.frmMain_ixdero_done_dialog == IxdeRoBATTEUI.BDialogResult.Update)
                         {
                             UpdateAttributes(string.Empty, GblVal.frmMain_Current_Attributes, true);
-                            System.Windows.MessageBox.Show("Attributes in current drawing udpated successfully");
+                            System.Windows.Forms.MessageBox.Show("Attributes in current drawing udpated successfully");
                             
                             frm = new IxdeRoBATTEUI.frmMain();
                             frm.is_call_back = true;
@@ -253,7 +253,7 @@ namespace BATTEUICommands
                         else if (GblVal.frmMain_ixdero_done_dialog == IxdeRoBATTEUI.BDialogResult.UpdateMultiple)
                         {
                             UpdateAttributes(string.Empty, GblVal.frmMain_Current_Attributes, false);
-                            System.Windows.MessageBox.Show("Attributes in current drawing udpated successfully");
+                            System.Windows.Forms.MessageBox.Show("Attributes in current drawing udpated successfully");
                             
                             frm = new IxdeRoBATTEUI.frmMain();
                             frm.is_call_back = true;
@@ -267,7 +267,7 @@ namespace BATTEUICommands
                         {
                           
                             update_selected_block_reference(GblVal.frmMain_Current_Attributes);
-                            System.Windows.MessageBox.Show("Attributes in selected block has been udpated successfully");
+                            System.Windows.Forms.MessageBox.Show("Attributes in selected block has been udpated successfully");
                           
                             frm = new IxdeRoBATTEUI.frmMain();
                             frm.is_call_back = true;
@@ -314,7 +314,7 @@ namespace BATTEUICommands
 
                             if (string.IsNullOrEmpty(h))
                             {
-                                System.Windows.MessageBox.Show("Attribute not found to zoom");
+                                System.Windows.Forms.MessageBox.Show("Attribute not found to zoom");
                                 frm = new IxdeRoBATTEUI.frmMain();
                                 frm.is_call_back = true;
                                 frm.is_call_back_from_select = false;
@@ -572,7 +572,7 @@ namespace BATTEUICommands
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
             }
             return blockrefs;
         }
@@ -591,7 +591,6 @@ namespace BATTEUICommands
 
 
                 db1 = AcadApp.DocumentManager.MdiActiveDocument.Database;
-                using (db1) // db will be disposed on exit from this block
                 {
                     tm = db1.TransactionManager;
 
@@ -695,7 +694,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -801,7 +800,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -818,7 +817,7 @@ namespace BATTEUICommands
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
             }
             return dwgattributes;
         }
@@ -949,7 +948,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -1055,7 +1054,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -1072,7 +1071,7 @@ namespace BATTEUICommands
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
             }
             return dwgattributes;
         }
@@ -1201,7 +1200,7 @@ namespace BATTEUICommands
                                             }
                                             catch (Exception ex)
                                             {
-                                                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                             }
                                         }
                                     }
@@ -1307,7 +1306,7 @@ namespace BATTEUICommands
                                             }
                                             catch (Exception ex)
                                             {
-                                                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                             }
                                         }
                                     }
@@ -1323,7 +1322,7 @@ namespace BATTEUICommands
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
             }
             return dwgattributes;
         }
@@ -1441,7 +1440,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -1555,7 +1554,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -1572,7 +1571,7 @@ namespace BATTEUICommands
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
             }
             return dwgattributes;
         }
@@ -1645,7 +1644,7 @@ namespace BATTEUICommands
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                                 }
                                             }
                                         }
@@ -1723,7 +1722,7 @@ namespace BATTEUICommands
                                             }
                                             catch (Exception ex)
                                             {
-                                                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                             }
                                         }
                                     }
@@ -1739,7 +1738,7 @@ namespace BATTEUICommands
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
             }
             return dwgattributes;
         }
@@ -1788,7 +1787,7 @@ namespace BATTEUICommands
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                        System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                     }
                                 }
                             }
@@ -1859,7 +1858,7 @@ namespace BATTEUICommands
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                        System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                     }
                                 }
                             }
@@ -1991,7 +1990,7 @@ namespace BATTEUICommands
                                 catch (Exception ex)
                                 {
                                     is_atts_found = false;
-                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                 }
                             }
 
@@ -2141,7 +2140,7 @@ namespace BATTEUICommands
                                 }
                                 catch (Exception ex)
                                 {
-                                    System.Windows.MessageBox.Show(ex.Message + " " + ex.StackTrace);
+                                    System.Windows.Forms.MessageBox.Show(ex.Message + " " + ex.StackTrace);
                                 }
                             }
                         }

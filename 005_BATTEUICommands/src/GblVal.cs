@@ -12,9 +12,9 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Windows;
 #endregion
 
-namespace BATTEUICommands
+namespace IxdeRoBATTEUI
 {
-    public static class GblVal
+    public static partial class GblVal
     {
         public static string vvscaption = "IxdeRo EL";
         public static string vvsfilename = "IxdeRoEL";
