@@ -33,8 +33,20 @@ namespace CadHost
             if (form == null) return;
             done.Add(form);
             Seen.Add(Describe(form));
-            if (steps.Count == 0) form.Close();
-            else steps.Dequeue()(form);
+            if (steps.Count == 0)
+            {
+                form.Close();
+                return;
+            }
+            try
+            {
+                steps.Dequeue()(form);
+            }
+            catch (Exception ex)
+            {
+                Seen.Add("[step failed] " + ex.Message);
+                form.Close();
+            }
         }
 
         public static string Describe(Form form)
