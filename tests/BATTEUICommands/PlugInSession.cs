@@ -61,6 +61,8 @@ namespace Tests.BATTEUICommands
             GblVal.frmMain_ixdero_done_dialog = IxdeRoBATTEUI.BDialogResult.none;
             GblVal.frmMain_Current_Attributes = GblVal.frmMain_Current_Attributesm = null;
             GblVal.frmMain_Current_Attribute = null;
+            GblVal.blockReferences = new System.Collections.Generic.List<IxdeRoBATTEUI.BlockReference>();
+            GblVal.Filelist = new System.Collections.Generic.List<FileInfo>();
             GblVal.selected_directory = GblVal.baseDirectory = string.Empty;
             GblVal.GetAttributesDBdelobj = GblVal.GetAttributesDBdelobjactive = null;
             GblVal.tab_index_to_restore = GblVal.tab_index_to_restorem = GblVal.tab_index_to_restoreMain = 0;
