@@ -68,8 +68,6 @@ namespace SecureApp
 
             GetLicenseBL getLicense = new GetLicenseBL();
             IsNetworkAvailable = getLicense.IsNetworkAvailable();
-
-            Initialise();
         }
 
         private void Initialise()
@@ -271,7 +269,7 @@ namespace SecureApp
                     GblVal.updateSubscriptions(serialkey);
 
                     XmlDocument xmldoc = new XmlDocument();
-                    xmldoc.Load(GblVal.AppPath + "\\\\" + GblVal.vvsfilename + ".config");
+                    xmldoc.Load(GblVal.AppPath + "\\" + GblVal.vvsfilename + ".config");
                     XmlNodeList xnl = xmldoc.GetElementsByTagName("add");
                     XmlNode node = xnl.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "registered").FirstOrDefault();
                     if (node != null)
@@ -389,7 +387,7 @@ namespace SecureApp
                             node2.Attributes["value"].Value = days;
                     }
 
-                    xmldoc.Save(GblVal.AppPath + "\\\\" + GblVal.vvsfilename + ".config");
+                    xmldoc.Save(GblVal.AppPath + "\\" + GblVal.vvsfilename + ".config");
                 }
                 return true;
             }
@@ -718,9 +716,10 @@ namespace SecureApp
                     if (key != 1)
                     {
                         MessageBox.Show("Den angivna licenskoden är avaktiverad. Försök igen.\nVid behov kontakta support@ixdero.se för hjälp.");
+                        btnRegister.Enabled = true;
+                        button1.Enabled = false;
                     }
-
-                    if (getLicense.GetAuthCode(txtcompany.Text.Trim(), txtEmail.Text.Trim(), txtPhone.Text.Trim(), txtAddress.Text.Trim(), txtProductName.Text.Trim(), txtUserName.Text.Trim(), txthardwareserial.Text.Trim(), txtSerialKey.Text.Trim(), txtmacaddress.Text.Trim(), GblVal.version))
+                    else if (getLicense.GetAuthCode(txtcompany.Text.Trim(), txtEmail.Text.Trim(), txtPhone.Text.Trim(), txtAddress.Text.Trim(), txtProductName.Text.Trim(), txtUserName.Text.Trim(), txthardwareserial.Text.Trim(), txtSerialKey.Text.Trim(), txtmacaddress.Text.Trim(), GblVal.version))
                     {
                         textBox1.Text = getLicense.ProductKey;
                         if (passwordEntry(textBox1.Text.Trim(), txtUserName.Text.Trim(), txtSerialKey.Text.Trim()))
@@ -1025,7 +1024,7 @@ namespace SecureApp
             var days = sec.dayDifPutPresent_3year();
 
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(GblVal.AppPath + "\\\\" + GblVal.vvsfilename + ".config");
+            xmldoc.Load(GblVal.AppPath + "\\" + GblVal.vvsfilename + ".config");
             XmlNodeList xnl = xmldoc.GetElementsByTagName("add");
             string serialkey = string.Empty;
             XmlNode node2 = xnl.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "serialkey").FirstOrDefault();
@@ -1208,11 +1207,11 @@ namespace SecureApp
                 btnRegister.Enabled = false; button3.Enabled = false;
             }
 
-            if (btnRegister.Enabled)
+            if (btnRegister.Enabled && IsOnlineRegistration)
             {
                 btnRegister.Text = "Registrera Online";
             }
-            else
+            else if (IsOnlineRegistration)
             {
                 btnRegister.Text = "Slutför Online registrering";
             }

@@ -379,7 +379,7 @@ namespace SecureApp
             string daydif = objsecure.dayDifPutPresent_3year();
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.XmlResolver = null;
-            doc.Load(VVSDirectUI.GblVal.AppPath + "\\\\" + VVSDirectUI.GblVal.vvsfilename + ".config");
+            doc.Load(VVSDirectUI.GblVal.AppPath + "\\" + VVSDirectUI.GblVal.vvsfilename + ".config");
             System.Xml.XmlNodeList list = doc.GetElementsByTagName("add");
             System.Xml.XmlNode node = list.Cast<System.Xml.XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "serialkey").FirstOrDefault();
             string serialKey = string.Empty;

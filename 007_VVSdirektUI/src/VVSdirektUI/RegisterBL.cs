@@ -103,7 +103,7 @@ namespace VVSdirektUI {
 					IxdeRoRegistry objectToSerialize = VVSDirectUI.GblVal.DeserialiseObject<IxdeRoRegistry>(filename);
 					if (objectToSerialize != null) {
 						GblVal.IxdeRoReg = objectToSerialize;
-						string dbpath = "Software\\" + GblVal.vvsfilename + "\\Settings\\4.24.02";
+						string dbpath = GblVal.regPath;
 						RegistryKey Sreg = Registry.CurrentUser.CreateSubKey(dbpath);
 						Sreg.SetValue("UserName", objectToSerialize.UserName);
 						Sreg.SetValue("CompanyName", objectToSerialize.CompanyName);

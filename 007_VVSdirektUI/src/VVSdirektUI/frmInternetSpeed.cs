@@ -32,11 +32,13 @@ namespace VVSdirektUI {
 		}
 		private void frmInternetSpeed_Load(object sender, EventArgs e) {
 			starttime = Environment.TickCount;
+			GblVal.ThreadCompleted = false;
 			GetLicenseBL itsreg = new GetLicenseBL();
 			if (!itsreg.IsAddressAvailable()) {
 				frmIsAddress frm = new frmIsAddress();
 				frm.ShowDialog();
 				GblVal.ThreadCompleted = true;
+				this.Close();
 				return;
 			}
 			AsyncGetDummyKey adk = new AsyncGetDummyKey(itsreg.GetDummyKey);
@@ -69,6 +71,7 @@ namespace VVSdirektUI {
 					else {
 						this.Close();
 					}
+					return;
 				}
 				else {
 					int percentage = System.Convert.ToInt32((((newtime - starttime) * 100) / (SlowSpeedCutOff * 1.0)));
