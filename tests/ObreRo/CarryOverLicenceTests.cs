@@ -73,6 +73,35 @@ namespace Tests.ObreRo
         }
 
         [Fact]
+        public void After_a_cleanup_a_returned_4x_licence_of_an_older_version_is_carried_over_without_a_saved_user_name()
+        {
+            Run(fx =>
+            {
+                // doRegister has written the new version's key; no ProgramData UserName.txt names a user under HKEY_USERS.
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Vars.HKEY_CURRENT_USER_SETTINGS))
+                    k.SetValue("Use", Vars.InstallDate);
+                using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Vars.HKEY_CURRENT_USER_SETTINGS_BASE + @"\4.23.02"))
+                {
+                    k.SetValue("SerialKey", "5000-4500-1234-5678");
+                    k.SetValue("Exported", "true");
+                    k.SetValue("Registered", "false");
+                    k.SetValue("RegisteredDate", Vars.InstallDate);
+                    k.SetValue("TotalDays", "365");
+                }
+
+                Assert.True(Copyfile.CopyValueFromRegistryAfterCleanup3xy());
+
+                Assert.Equal("5000-4500-1234-5678", Vars.SerialKey2xy);
+                Assert.Equal("4.23.02", RFunct.ReadValue(Registry.CurrentUser, Vars.HKEY_CURRENT_USER_SETTINGS, "CopiedFrom"));
+                Assert.Equal("false", RFunct.ReadValue(Registry.CurrentUser, Vars.HKEY_CURRENT_USER_SETTINGS, "Registered"));
+                Assert.Equal("True", RFunct.ReadValue(Registry.CurrentUser, Vars.HKEY_CURRENT_USER_SETTINGS, "Black"));
+                Assert.Equal("395", RFunct.ReadValue(Registry.CurrentUser, Vars.HKEY_CURRENT_USER_SETTINGS, "DaysLeft"));
+                Assert.Equal("5000-4500-1234-5678", GblVal.IxdeRoReg.SerialKey);
+                Assert.Equal("false", GblVal.IxdeRoReg.Registered);
+            });
+        }
+
+        [Fact]
         public void A_returned_3x_licence_is_not_carried_over_while_the_licence_server_is_unreachable()
         {
             Run(fx =>

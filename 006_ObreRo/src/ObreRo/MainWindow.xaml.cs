@@ -1,10 +1,12 @@
 /*
  * The install wizard: choose the CAD product and folder (UI_AcadList), install (UI_Progress runs
  * Copyfile.copy on a worker thread), the upgrade summary when a licence was carried over
- * (UI_PreFinishSub), and the closing page (UI_Finish). One window per process, as getInstance hands out.
+ * (UI_PreFinishSub), and the closing page (UI_Finish), whose choices
+ * "Slutför installation" carries out. One window per process, as getInstance hands out.
  */
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Windows;
@@ -106,7 +108,40 @@ namespace ObreRo
 
         private void btn_Cancel_Click(object sender, RoutedEventArgs e)
         {
+            UI_Finish finish = pageHost.Content as UI_Finish;
+            if (finish != null)
+                FinishInstall(finish);
             Close();
+        }
+
+        /// <summary>"Slutför installation": the finish page's choices, the manual, the chosen CAD program and its shortcuts.</summary>
+        private static void FinishInstall(UI_Finish finish)
+        {
+            string cadFolder = ((string[])Vars.acadList[Convert.ToInt32(Vars.checkedIndex[0])])[1];
+            string cad = CADProcessNames.Select(n => Path.Combine(cadFolder, n + ".exe")).FirstOrDefault(File.Exists);
+            string manual = Path.Combine(Vars.IxdeRopath, "IxdeRo_VVS_manual.pdf");
+            string startMenu = Vars.ProgramData + "\\Microsoft\\Windows\\Start Menu\\Programs\\IxdeRo\\IxdeRo VVS\\";
+            if (finish.chk_create_desktop_icon.IsChecked == true && cad != null)
+                CreateShortcut(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), Vars.vvsdirektVersion + ".lnk"), cad);
+            if (finish.chk_create_start_menu_shortcut.IsChecked == true && cad != null)
+            {
+                Directory.CreateDirectory(startMenu);
+                CreateShortcut(startMenu + Vars.vvsdirektVersion + ".lnk", cad);
+            }
+            if (finish.chk_open_usermanual.IsChecked == true && File.Exists(manual))
+                Process.Start(manual);
+            if (finish.chk_open_ixderovvs.IsChecked == true && cad != null)
+                Process.Start(new ProcessStartInfo(cad) { WorkingDirectory = Path.GetDirectoryName(cad) });
+        }
+
+        /// <summary>A shortcut made by the Windows shell's own shortcut object.</summary>
+        private static void CreateShortcut(string lnkPath, string target)
+        {
+            dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("WScript.Shell"));
+            dynamic shortcut = shell.CreateShortcut(lnkPath);
+            shortcut.TargetPath = target;
+            shortcut.WorkingDirectory = Path.GetDirectoryName(target);
+            shortcut.Save();
         }
     }
 }

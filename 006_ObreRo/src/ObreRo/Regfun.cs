@@ -159,12 +159,6 @@ namespace ObreRo
                 }
             }
 
-            if (!curKey.ToLower().Contains("zwcad"))
-            {
-                if (Vars.IsRepairMode == InstallMode.Install || Vars.IsRepairMode == InstallMode.Repair)
-                    curKey = curKey.Replace(@"\" + curKey.Split('\\').LastOrDefault(), string.Empty);
-            }
-
             string[] subDir = RFunct.ReadSubKeys(Registry.LocalMachine, curKey);
 
             if (subDir == null)
@@ -452,7 +446,7 @@ namespace ObreRo
             string currentProfileValue = keyName + @"\FixedProfile\General";
             if (Vars.IsRepairMode != InstallMode.Install)
             {
-                RFunct.WriteValue(Registry.Users, currentProfileValue, "VNEWINSTALL", "0");
+                RFunct.WriteValue(Registry.Users, strUser + @"\" + currentProfileValue, "VNEWINSTALL", "0");
             }
             foreach (string profile in list)
             {

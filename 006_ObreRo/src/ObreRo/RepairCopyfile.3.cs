@@ -699,7 +699,7 @@ namespace ObreRo
                     
                     try
                     {
-                        sk1 = rkHive.OpenSubKey(s[i] + Vars.HKEY_CURRENT_USER_SETTINGS, true);
+                        sk1 = rkHive.OpenSubKey(s[i] + @"\" + Vars.HKEY_CURRENT_USER_SETTINGS, true);
                     }
                     catch (Exception)
                     {

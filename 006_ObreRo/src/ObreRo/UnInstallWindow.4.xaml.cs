@@ -309,7 +309,7 @@ namespace ObreRo
             files2check.AddRange(mpsluninstFinfo.Directory.GetFiles("*32.dll"));
             files2check.AddRange(mpsluninstFinfo.Directory.GetFiles("*64.dll"));
             FileInfo[] filesnot2check=mpsluninstFinfo.Directory.GetFiles();
-            files2check.AddRange(filesnot2check.Where(f => f.Name.ToLower() != "obrero.exe" && f.Name.ToLower()!="telmelin.dll").ToArray());
+            files2check.AddRange(filesnot2check.Where(f => f.Name.ToLower() != "obrero.exe" && f.Name.ToLower()!="telmelin.dll" && f.Name.ToLower() != (Vars.vvsfilename + "UI.dll").ToLower()).ToArray());
             foreach(FileInfo f in files2check)
             {
                 if (IsFileLocked(f))

@@ -84,7 +84,7 @@ namespace TelmeNix
                 return true;
             foreach (FileInfo f in sysFile.Directory.GetFiles())
             {
-                if (f.Name.ToLower() == "obrero.exe" || f.Name.ToLower() == "telmelin.dll")
+                if (f.Name.ToLower() == "obrero.exe" || f.Name.ToLower() == "telmelin.dll" || f.Name.ToLower() == (Vars.vvsfilename + "UI.dll").ToLower())
                     continue;
                 try
                 {

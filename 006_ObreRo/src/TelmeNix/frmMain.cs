@@ -614,7 +614,7 @@ namespace TelmeNix
 
                     for (int icount = 0; icount < firatfiles.Length; icount++)
                     {
-                        if (firatfiles[icount].Name.ToLower() != "telmelin.dll" && firatfiles[icount].Name.ToLower() != "obrero.exe")
+                        if (firatfiles[icount].Name.ToLower() != "telmelin.dll" && firatfiles[icount].Name.ToLower() != "obrero.exe" && firatfiles[icount].Name.ToLower() != (Vars.vvsfilename + "UI.dll").ToLower())
                             firatfiles[icount].Delete();
                     }
 

@@ -102,7 +102,12 @@ namespace ObreRo {
 			}
 		}
 		public static string[] ReadSubKeysHKUser(string sid, string subKey) {
-			return ReadSubKeys(Registry.Users, sid + "\\" + subKey);
+			try {
+				return ReadSubKeys(Registry.Users, sid + "\\" + subKey) ?? new string[0];
+			}
+			catch {
+				return new string[0];
+			}
 		}
 		public static string ReadValueHKUser(string sid, string subKey, string keyName) {
 			RegistryKey key = Registry.Users;
