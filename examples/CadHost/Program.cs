@@ -12,8 +12,9 @@ namespace CadHost
 {
     /// <summary>
     /// Example: the CAD program's part for the 005 plug-in, in the host stand-in. Opens drawings/A.dwg, loads
-    /// BATTEUICommands.dll, then runs c:cbatte twice (Update, Select + Zoom; Export CSV of the folder) and eltrans,
-    /// with a scripted user at the dialogs, and prints what each command returned and sent to the command line.
+    /// BATTEUICommands.dll, then runs c:cbatte twice (Update, Select + Zoom; Export of the folder) and eltrans,
+    /// with a scripted user at the dialogs, and prints what each command returned and sent to the command line
+    /// (for the export: the drawings it returns and the script call it sends to the plug-in's LISP, which writes the CSV).
     /// </summary>
     internal static class Program
     {
@@ -44,8 +45,6 @@ namespace CadHost
 
             Run(app, "c:cbatte", null,
                 f => { UserScript.Get<TabControl>(f, "tabControlMain").SelectedIndex = 1; UserScript.Click(f, "buttonExport"); });
-            string csv = Path.Combine(drawings, "drawings.csv");
-            Console.WriteLine(csv + ":\n" + File.ReadAllText(csv));
             Console.WriteLine("Settings file:\n" + File.ReadAllText(Path.Combine(baseDir, "setings")));
 
             Run(app, "eltrans", new ResultBuffer(new TypedValue(5009, new Point3d(1, 2, 3)), new TypedValue(5005, "2E0")));

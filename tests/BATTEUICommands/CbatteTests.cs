@@ -122,30 +122,24 @@ namespace Tests.BATTEUICommands
         }
 
         [Theory]
-        [InlineData(0, "A.csv")]
-        [InlineData(1, "drawings.csv")]
-        public void ExportCsv_WritesAttributesOfDrawings_AndSendsScriptCall(int mainTab, string csvName)
+        [InlineData(0, -1, "A.dwg")]
+        [InlineData(1, -1, "A.dwg B.dwg")]
+        [InlineData(1, 1, "B.dwg")]
+        public void Export_HandsDrawingsToLisp_AsFileListAndScriptCall(int mainTab, int checkedDrawing, string drawings)
         {
             using (var s = new PlugInSession())
             {
                 s.ChooseFolder(mainTab);
-                string result = s.Run("c:cbatte", null, f => UserScript.Click(f, "buttonExport"));
-                string a = Path.Combine(s.Folder, "A.dwg"), b = Path.Combine(s.Folder, "B.dwg");
-                string[] csv = File.ReadAllLines(Path.Combine(s.Folder, csvName));
-                Assert.Equal("Drawing;Layout;Block;Handle;Tag;Prompt;Value", csv[0]);
-                Assert.Contains("\"A.dwg\";\"Model\";\"ROOM\";\"2B0\";\"NO\";\"Room number\";\"101\"", csv);
-                if (mainTab == 0)
+                string result = s.Run("c:cbatte", null, f =>
                 {
-                    Assert.Equal(4, csv.Length);
-                    Assert.Equal("((5005," + a + "))", result);
-                    Assert.Equal("(run_scripts \"" + Path.GetDirectoryName(typeof(IxdeRoBATTEUI.GblVal).Assembly.Location) + "/\" (list \"" + a + "\")) ", s.Doc.CommandLine.Last());
-                }
-                else
-                {
-                    Assert.Contains("\"B.dwg\";\"Layout1\";\"TITLE\";\"4A0\";\"NAME\";\"Drawing name\";\"First floor\"", csv);
-                    Assert.Equal("((5005," + a + ")(5005," + b + ")(5010,0))", result);
-                    Assert.StartsWith("(run_scriptm ", s.Doc.CommandLine.Last());
-                }
+                    if (checkedDrawing >= 0) UserScript.Get<ListView>(f, "listView2").Items[checkedDrawing].Checked = true;
+                    UserScript.Click(f, "buttonExport");
+                });
+                string[] files = drawings.Split(' ').Select(d => Path.Combine(s.Folder, d)).ToArray();
+                string plugInDir = Path.GetDirectoryName(typeof(IxdeRoBATTEUI.GblVal).Assembly.Location);
+                Assert.Equal("(" + string.Concat(files.Select(f => "(5005," + f + ")")) + (mainTab == 0 ? "" : "(5010,0)") + ")", result);
+                Assert.Equal("(" + (mainTab == 0 ? "run_scripts" : "run_scriptm") + " \"" + plugInDir + "/\" (list " + string.Join(" ", files.Select(f => "\"" + f + "\"")) + ")) ", s.Doc.CommandLine.Last());
+                Assert.Empty(Directory.GetFiles(s.Folder, "*.csv"));
             }
         }
 

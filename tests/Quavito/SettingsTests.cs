@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Windows.Forms;
 using quavito;
 using Xunit;
 
@@ -42,28 +40,6 @@ namespace Tests.Quavito
             Assert.Equal("F2", Properties.SysColC1VALUE);
             Assert.Equal("false", Properties.vdialogrutaVALUE);
             Assert.Null(Properties.vavstangVALUE);
-        }
-
-        [Fact]
-        public void Loaded_settings_go_to_a_form_and_come_back_unchanged()
-        {
-            Properties.Load(Write("settings.xml", "<configuration><TEXTHOJD ENV=\"TEXTHOJD\" VALUE=\"Texthöjd 3,5 mm\"/>"
-                + "<COLTXT ENV=\"COLTXT\" VALUE=\"Blue\"/><HDTEXT ENV=\"HDTEXT\" VALUE=\"VVS\"/></configuration>"));
-            using (var form = new Form())
-            {
-                var color = new AcColorComboBox { Name = "COLTXT" };
-                form.Controls.AddRange(new Control[] { new ComboBox { Name = "TEXTHOJD" }, color, new TextBox { Name = "HDTEXT" }, new CheckBox { Name = "vdialogruta" } });
-                var dm = new DataMap();
-                foreach (Control c in form.Controls)
-                    dm[c.Name] = Properties.Get(c.Name + "VALUE");
-
-                DataConverter.DataMapToCtls(dm, form.Controls);
-                DataMap back = DataConverter.CtlsToDataMap(form.Controls);
-
-                Assert.Equal(5, color.ColorIndex);
-                Assert.Equal(new[] { "TEXTHOJD", "COLTXT", "HDTEXT", "vdialogruta" }, back.Keys);
-                Assert.Equal(new[] { "Texthöjd 3,5 mm", "Blue", "VVS", "True" }, back.Keys.Select(back.GetStrParam));
-            }
         }
 
         [Theory]

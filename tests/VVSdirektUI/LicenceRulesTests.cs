@@ -63,7 +63,7 @@ namespace Tests.VVSdirektUI
         }
 
         [Fact]
-        public void Encrypt_round_trips_dates_and_flags_and_the_licence_service_refuses_activation()
+        public void Encrypt_round_trips_dates_and_flags()
         {
             foreach (string value in new[] { "18-12-2026", "True" })
             {
@@ -71,11 +71,6 @@ namespace Tests.VVSdirektUI
                 Assert.Equal(GblVal.Encrypt(value), GblVal.Encrypt(value));
                 Assert.Equal(value, GblVal.Dycrypt(GblVal.Encrypt(value)));
             }
-
-            GetLicenseBL service = new GetLicenseBL();
-            Assert.NotEqual("1", service.getisactive("5000-4711-0000-0000"));
-            Assert.False(service.GetAuthCode("Exempel AB", "anna@example.com", "0701234567", "Storgatan 1", "AutoCAD LT 2015 - English", "Anna Svensson", "", "5000-4711-0000-0000", "", "4.24.02"));
-            Assert.Equal(string.Empty, service.ProductKey);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 
 namespace IxdeRoBATTEUI
@@ -179,49 +178,32 @@ namespace IxdeRoBATTEUI
         }
 
         /// <summary>
-        /// Writes the attributes to a CSV file: of the current drawing beside it (tab 0), or of the checked drawings
-        /// of the folder (all when none is checked) into one file named after the folder (tab 1).
+        /// Hands the drawings to export to the command in GblVal.Filelist, and the command has the LISP write the CSV:
+        /// the current drawing (tab 0), or the checked drawings of the folder, all when none is checked (tab 1).
         /// </summary>
         private void buttonExport_Click(object sender, EventArgs e)
         {
-            var rows = new List<Attribute>();
             var files = new List<FileInfo>();
-            string csv;
             if (InFolderTab)
             {
                 IEnumerable<ListViewItem> items = listView2.CheckedItems.Count != 0 ? listView2.CheckedItems.Cast<ListViewItem>() : listView2.Items.Cast<ListViewItem>();
-                foreach (ListViewItem item in items)
-                {
-                    var file = new FileInfo(Convert.ToString(item.Tag));
-                    files.Add(file);
-                    rows.AddRange(GblVal.GetAttributesDBdelobj(file.FullName, string.Empty, string.Empty));
-                }
+                files.AddRange(items.Select(item => new FileInfo(Convert.ToString(item.Tag))));
                 if (files.Count == 0)
                 {
                     labelStatus.Text = "There are no drawings in the folder.";
                     return;
                 }
-                csv = Path.Combine(GblVal.selected_directory, new DirectoryInfo(GblVal.selected_directory).Name + ".csv");
             }
             else
             {
-                rows.AddRange(GblVal.GetAttributesDBdelobjactive(string.Empty, string.Empty, string.Empty));
+                List<Attribute> rows = GblVal.GetAttributesDBdelobjactive(string.Empty, string.Empty, string.Empty);
                 if (rows.Count == 0)
                 {
                     labelStatus.Text = "The drawing has no attributes.";
                     return;
                 }
                 files.Add(new FileInfo(rows[0].attribute_file_name));
-                csv = Path.ChangeExtension(files[0].FullName, ".csv");
             }
-
-            var text = new StringBuilder("Drawing;Layout;Block;Handle;Tag;Prompt;Value\r\n");
-            foreach (Attribute a in rows)
-            {
-                string[] fields = { Path.GetFileName(a.attribute_file_name), a.attribute_layout_name, a.attribute_block_name, a.attribute_block_handle, a.attribute_tag, a.attribute_prompt, a.attribute_value };
-                text.Append(string.Join(";", fields.Select(f => "\"" + (f ?? string.Empty).Replace("\"", "\"\"") + "\""))).Append("\r\n");
-            }
-            File.WriteAllText(csv, text.ToString(), Encoding.UTF8);
 
             GblVal.Filelist = files;
             Done(InFolderTab ? BDialogResult.ExportCSVMultiple : BDialogResult.ExportCSVCSV);
