@@ -19,7 +19,7 @@ namespace quavito
             set { sMsgReplace = value; }
         }
 
-        public CustomException(string sMsgCd, Exception ex, string replace)
+        public CustomException(string sMsgCd, Exception ex, string replace) : base(null, ex)
         {
             this.ex = ex;
             this.sMsgCd = sMsgCd;
