@@ -382,12 +382,16 @@ namespace quavito
         public static void LoadIxdeRoVVS_acadlsp()
         {
             LanlaZa.Application icad = ConnectToComHost(Process.GetCurrentProcess().Id);
+            if (icad == null)
+                return;
             icad.ActiveDocument.SendCommand("(load \"IxdeRoVVS_icad2013.lsp\") ");
         }
 
         public static List<string> GetTextStyleList()
         {
             LanlaZa.Application icad = ConnectToComHost(Process.GetCurrentProcess().Id);
+            if (icad == null)
+                return new List<string>();
 
             List<string> textstylestr = new List<string>();
             LanlaZa.TextStyles textstyles = icad.ActiveDocument.TextStyles;
@@ -444,6 +448,8 @@ namespace quavito
         public static List<string> GetLineTypeList()
         {
             LanlaZa.Application icad = ConnectToComHost(Process.GetCurrentProcess().Id);
+            if (icad == null)
+                return new List<string>();
 
             List<string> linetypestr = new List<string>();
             LanlaZa.Linetypes Linetypes = icad.ActiveDocument.Linetypes;
@@ -783,6 +789,7 @@ namespace quavito
                 xDoc.LoadXml(data);
                 XmlNodeList list = xDoc.GetElementsByTagName("TextHeight");
 
+                hmlXML = new DataMap();
                 currentHeightList = new List<HeightItem>();
                 foreach (XmlNode node in list)
                 {
