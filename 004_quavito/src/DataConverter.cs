@@ -182,11 +182,11 @@ namespace quavito
                 }
                 else if (c is CheckBox)
                 {
-                    ((CheckBox)c).Checked = Boolean.Parse(GetValue(dt, name));
+                    ((CheckBox)c).Checked = ParseBool(GetValue(dt, name), ((CheckBox)c).Checked);
                 }
                 else if (c is RadioButton)
                 {
-                    ((RadioButton)c).Checked = Boolean.Parse(GetValue(dt, name));
+                    ((RadioButton)c).Checked = ParseBool(GetValue(dt, name), ((RadioButton)c).Checked);
                 }
                 else if (c is GroupBox)
                 {
@@ -197,7 +197,37 @@ namespace quavito
 
                         if (cl is RadioButton)
                         {
-                            ((RadioButton)cl).Checked = Boolean.Parse(GetValue(dt, groupboxname));
+                            ((RadioButton)cl).Checked = ParseBool(GetValue(dt, groupboxname), ((RadioButton)cl).Checked);
+                        }
+                    }
+                }
+                else if (c is Panel)
+                {
+                    foreach (Control cl in c.Controls)
+                    {
+                        string panelname = cl.Name;
+                        if (panelname == null) { continue; }
+
+                        if (cl is TextBox)
+                        {
+                            ((TextBox)cl).Text = GetValue(dt, panelname);
+                        }
+                        else if (cl is Label)
+                        {
+                            if (!panelname.StartsWith("lbl"))
+                                ((Label)cl).Text = GetValue(dt, panelname);
+                        }
+                        else if (cl is ComboBox)
+                        {
+                            ((ComboBox)cl).Text = GetValue(dt, panelname);
+                        }
+                        else if (cl is CheckBox)
+                        {
+                            ((CheckBox)cl).Checked = ParseBool(GetValue(dt, panelname), ((CheckBox)cl).Checked);
+                        }
+                        else if (cl is RadioButton)
+                        {
+                            ((RadioButton)cl).Checked = ParseBool(GetValue(dt, panelname), ((RadioButton)cl).Checked);
                         }
                     }
                 }
@@ -213,6 +243,12 @@ namespace quavito
             else
                 return String.Empty;
 
+        }
+
+        private static bool ParseBool(string sValue, bool current)
+        {
+            bool result;
+            return Boolean.TryParse(sValue, out result) ? result : current;
         }
 
         // Control to DataTable

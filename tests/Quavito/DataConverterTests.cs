@@ -55,7 +55,7 @@ namespace Tests.Quavito
         }
 
         [Fact]
-        public void Controls_go_to_a_DataTable_and_back_with_the_radio_buttons_of_a_group_box()
+        public void Controls_go_to_a_DataTable_and_back_with_the_children_of_a_group_box_and_a_panel()
         {
             DataTable dt;
             using (var form = SettingsForm())
@@ -63,11 +63,14 @@ namespace Tests.Quavito
                 var group = new GroupBox { Name = "grpRor" };
                 group.Controls.AddRange(new Control[] { new RadioButton { Name = "rbKoppar" }, new RadioButton { Name = "rbPlast", Checked = true } });
                 form.Controls.Add(group);
+                var panel = new Panel { Name = "pnlIsolering" };
+                panel.Controls.AddRange(new Control[] { new TextBox { Name = "isoltjocklek", Text = "30" }, new CheckBox { Name = "isolerad", Checked = true } });
+                form.Controls.Add(panel);
                 form.Controls["bgr_lager"].Text = "VS";
                 ((CheckBox)form.Controls["vdialogruta"]).Checked = true;
                 dt = DataConverter.CtlsToDataTable(form.Controls);
             }
-            Assert.Equal(new[] { "bgr_lager", "COLTXT", "TEXTHOJD", "vdialogruta", "vavstang", "rbKoppar", "rbPlast" },
+            Assert.Equal(new[] { "bgr_lager", "COLTXT", "TEXTHOJD", "vdialogruta", "vavstang", "rbKoppar", "rbPlast", "isoltjocklek", "isolerad" },
                 dt.Rows.Cast<DataRow>().Select(r => r["Fs_ControlName"]));
 
             using (var form = SettingsForm())
@@ -75,6 +78,11 @@ namespace Tests.Quavito
                 var group = new GroupBox { Name = "grpRor" };
                 group.Controls.AddRange(new Control[] { new RadioButton { Name = "rbKoppar", Checked = true }, new RadioButton { Name = "rbPlast" } });
                 form.Controls.Add(group);
+                var panel = new Panel { Name = "pnlIsolering" };
+                panel.Controls.AddRange(new Control[] { new TextBox { Name = "isoltjocklek" }, new CheckBox { Name = "isolerad" } });
+                form.Controls.Add(panel);
+                // A check box that an older save has no row for keeps its state.
+                form.Controls.Add(new CheckBox { Name = "vnyval", Checked = true });
                 DataConverter.DataTableToCtls(dt, form.Controls);
 
                 Assert.Equal("VS", form.Controls["bgr_lager"].Text);
@@ -82,6 +90,9 @@ namespace Tests.Quavito
                 Assert.False(((RadioButton)group.Controls["rbKoppar"]).Checked);
                 Assert.True(((RadioButton)group.Controls["rbPlast"]).Checked);
                 Assert.Equal("title", form.Controls["lblTitle"].Text);
+                Assert.Equal("30", panel.Controls["isoltjocklek"].Text);
+                Assert.True(((CheckBox)panel.Controls["isolerad"]).Checked);
+                Assert.True(((CheckBox)form.Controls["vnyval"]).Checked);
             }
         }
     }
