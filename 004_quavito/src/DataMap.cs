@@ -156,10 +156,9 @@ namespace quavito
         public void Append(DataMap dm)
         {
             string[] sKeyArray = dm.Keys;
-            string[] sValueArray = dm.GetStrParamArray(sKeyArray);
             for (int i = 0; i < sKeyArray.Length; i++)
             {
-                this.SetParam(sKeyArray[i], sValueArray[i]);
+                this.SetParam(sKeyArray[i], dm.GetParam(sKeyArray[i]));
             }
         }
     }

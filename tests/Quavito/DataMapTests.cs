@@ -28,19 +28,21 @@ namespace Tests.Quavito
         }
 
         [Fact]
-        public void Append_copies_the_values_as_text()
+        public void Append_copies_the_values_with_their_types()
         {
             var dm = new DataMap();
             dm["x"] = 1;
             var other = new DataMap();
             other["y"] = 4;
             other["x"] = true;
+            other["z"] = DBNull.Value;
 
             dm.Append(other);
 
-            Assert.Equal(new[] { "x", "y" }, dm.Keys);
-            Assert.Equal("True", dm["x"]);
-            Assert.Equal("4", dm[1]);
+            Assert.Equal(new[] { "x", "y", "z" }, dm.Keys);
+            Assert.Equal(true, dm["x"]);
+            Assert.Equal(4, dm[1]);
+            Assert.True(dm.IsEmpty("z"));
         }
 
         [Fact]
