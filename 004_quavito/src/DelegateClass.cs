@@ -14,7 +14,7 @@ namespace quavito
         {
             try
             {
-                if (DisplayString != "")
+                if (DisplayString != "" || Ctrl.GetType() == typeof(ListBox))
                 {
                     if (Ctrl.InvokeRequired)
                     {
