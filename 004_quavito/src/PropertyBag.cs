@@ -27,7 +27,7 @@ namespace quavito
             if (dm != null)
             {
                 dm.Clear();
-                dm = null;
+                dm = new DataMap();
             }
         }
 
@@ -136,7 +136,7 @@ namespace quavito
                         LoadToDataMap(attr.Value + attr.Name, attr.Value);
                     }
                     //ugii compatibility
-                    if (attr.Name.ToLower().EndsWith("value"))
+                    if (attr.Name.ToLower().EndsWith("value") && n.Attributes["ENV"] != null)
                     {
                         LoadToDataMap(n.Attributes["ENV"].Value + "VALUE", attr.Value);
                     }
