@@ -19,9 +19,14 @@ namespace ObreRo.Class
 			{
 				var permission = new RegistryPermission(accessLevel, key);
 				permission.Demand();
+				OpenKey(key, (accessLevel & ~RegistryPermissionAccess.Read) != 0);
 				return true;
 			}
 			catch (SecurityException se)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
 			{
 				return false;
 			}
@@ -33,9 +38,14 @@ namespace ObreRo.Class
 			{
 				var permission = new RegistryPermission(RegistryPermissionAccess.Write, key);
 				permission.Demand();
+				OpenKey(key, true);
 				return true;
 			}
 			catch (SecurityException se)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
 			{
 				return false;
 			}
@@ -47,12 +57,27 @@ namespace ObreRo.Class
 			{
 				var permission = new RegistryPermission(RegistryPermissionAccess.Read, key);
 				permission.Demand();
+				OpenKey(key, false);
 				return true;
 			}
 			catch (SecurityException se)
 			{
 				return false;
 			}
+			catch (UnauthorizedAccessException)
+			{
+				return false;
+			}
+		}
+
+		// A permission demand succeeds in full trust whatever the key's ACL, so the key itself is opened.
+		private static void OpenKey(string key, bool writable)
+		{
+			string sub = key.IndexOf('\\') < 0 ? "" : key.Substring(key.IndexOf('\\') + 1).Trim('\\');
+			string hive = (key.IndexOf('\\') < 0 ? key : key.Substring(0, key.IndexOf('\\'))).ToUpperInvariant();
+			RegistryKey root = hive == "HKEY_LOCAL_MACHINE" ? Registry.LocalMachine : hive == "HKEY_CURRENT_USER" ? Registry.CurrentUser : hive == "HKEY_CLASSES_ROOT" ? Registry.ClassesRoot : hive == "HKEY_USERS" ? Registry.Users : hive == "HKEY_CURRENT_CONFIG" ? Registry.CurrentConfig : null;
+			if (root != null && sub.Length > 0)
+				using (root.OpenSubKey(sub, writable)) { }
 		}
 
 
@@ -63,6 +88,7 @@ namespace ObreRo.Class
 				// Attempt to get a list of security permissions from the folder. 
 				// This will raise an exception if the path is read only or do not have access to view the permissions. 
 				DirectorySecurity ds = Directory.GetAccessControl(folderPath);
+				using (File.Create(Path.Combine(folderPath, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose)) { }
                 return true;
 			}
 			catch (UnauthorizedAccessException)
@@ -294,17 +320,19 @@ namespace ObreRo.Class
 
                 try
                 {
-                    FileStream outFile = destFile.OpenWrite();
-                    Stream aa = curAssembly.GetManifestResourceStream(Vars.setupname + ".Brand." + fileName);
-
-                    byte[] ba = new byte[4096];
-                    int i;
-                    while ((i = aa.Read(ba, 0, 4096)) > 0)
+                    using (FileStream outFile = destFile.OpenWrite())
+                    using (Stream aa = curAssembly.GetManifestResourceStream(Vars.setupname + ".Brand." + fileName))
                     {
-                        outFile.Write(ba, 0, i);
+
+                        byte[] ba = new byte[4096];
+                        int i;
+                        while ((i = aa.Read(ba, 0, 4096)) > 0)
+                        {
+                            outFile.Write(ba, 0, i);
+                        }
+                        outFile.Close();
+                        aa.Close();
                     }
-                    outFile.Close();
-                    aa.Close();
                 }
                 catch (Exception ex)
                 {
