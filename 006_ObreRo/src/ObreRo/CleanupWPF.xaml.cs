@@ -117,6 +117,7 @@ namespace ObreRo
                     // back as null, and null concatenates as an empty name in the message.
                     UserKey = UserKey.CreateSubKey(Vars.HKEY_CURRENT_USER_SETTINGS);
                     String version = (string)UserKey.GetValue("CADProgram");
+                    UserKey.Close();
                     if (!TelmeNix.GblVal.IsCADClosed)
                         txtbMessagefinish.Text = "Innan avinstallation av " + Vars.vvscaption + " kan utföras måste " +
                                                  version + " stängas.";
@@ -179,8 +180,8 @@ namespace ObreRo
             txtUsername.Focus();
         }
         /// <summary>
-        /// Set to true by any Ctrl key-down and never set back to false in this class, so after one
-        /// Ctrl press a later 1 key-up is enough.
+        /// Set to true by any Ctrl key-down and never set back to false in this class. Window_KeyUp
+        /// also requires Ctrl to be held when the 1 key is released.
         /// </summary>
         private bool ControlKey = false;
         private void Window_KeyDown(object sender, KeyEventArgs e)
@@ -193,7 +194,7 @@ namespace ObreRo
 
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            if (ControlKey)
+            if (ControlKey && (System.Windows.Input.Keyboard.Modifiers & System.Windows.Input.ModifierKeys.Control) != 0)
             {
                 // Compares key names as strings: the Windows Forms names "NumPad1" and "D1" match
                 // the WPF Key names for the keypad 1 and the top-row 1.
