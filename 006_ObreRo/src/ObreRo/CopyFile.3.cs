@@ -74,26 +74,28 @@ namespace ObreRo
                 // OpenWrite creates the file when it is absent, which is always the case after a
                 // successful delete. The parent folder must already exist, or the call throws and
                 // the catch below reports it.
-                FileStream outStream = fileInfo.OpenWrite();
-                // The manifest name is the fixed prefix followed by fileName, so a fileName of
-                // x.dll looks up "ObreRo.acad2019.x.dll". The match is exact, and a name with no
-                // matching resource returns null, whose Read call then throws into the catch
-                // below.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2019." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                // Read may return fewer bytes than requested, so each pass writes only byteRead
-                // bytes. A 10,000-byte resource arrives as 4096, 4096 and 1808 bytes, then Read
-                // returns 0 and the loop ends. An empty resource leaves a zero-length file.
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The manifest name is the fixed prefix followed by fileName, so a fileName of
+                    // x.dll looks up "ObreRo.acad2019.x.dll". The match is exact, and a name with no
+                    // matching resource returns null, whose Read call then throws into the catch
+                    // below.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2019." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    // Read may return fewer bytes than requested, so each pass writes only byteRead
+                    // bytes. A 10,000-byte resource arrives as 4096, 4096 and 1808 bytes, then Read
+                    // returns 0 and the loop ends. An empty resource leaves a zero-length file.
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                // Closing the output stream flushes its buffered bytes to disk, so the file is
-                // complete only after this call.
-                outStream.Close();
-                inStream.Close();
+                    // Closing the output stream flushes its buffered bytes to disk, so the file is
+                    // complete only after this call.
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -151,23 +153,25 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // Embedded resource names use dots where project folders had separators, so a file
-                // kept in a subfolder of acad2020 must be passed with that subfolder as a
-                // dot-separated part of fileName.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2020." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                // The count of 4096 given to Read must not exceed the buffer's length. A larger
-                // count would make Read throw an ArgumentException, which the catch below would
-                // show as the same warning.
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // Embedded resource names use dots where project folders had separators, so a file
+                    // kept in a subfolder of acad2020 must be passed with that subfolder as a
+                    // dot-separated part of fileName.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2020." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    // The count of 4096 given to Read must not exceed the buffer's length. A larger
+                    // count would make Read throw an ArgumentException, which the catch below would
+                    // show as the same warning.
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -220,20 +224,22 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // Only the "ObreRo.acad2021." prefix ties this method to its folder. A resource
-                // placed in any other folder cannot be found through it.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2021." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // Only the "ObreRo.acad2021." prefix ties this method to its folder. A resource
+                    // placed in any other folder cannot be found through it.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2021." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                // The input stream is closed after the output, once every byte has been written.
-                inStream.Close();
+                    outStream.Close();
+                    // The input stream is closed after the output, once every byte has been written.
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -287,19 +293,21 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The lookup name is "ObreRo.icad2017." plus fileName, and fileName must match
-                // the embedded name's remaining part exactly.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2017." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The lookup name is "ObreRo.icad2017." plus fileName, and fileName must match
+                    // the embedded name's remaining part exactly.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2017." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -348,20 +356,22 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The prefix "ObreRo.icad2018." selects this folder's resources. Any other name
-                // resolves to null and is reported through the catch below.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2018." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The prefix "ObreRo.icad2018." selects this folder's resources. Any other name
+                    // resolves to null and is reported through the catch below.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2018." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                // Both streams are closed here once the loop has copied the last partial block.
-                inStream.Close();
+                    outStream.Close();
+                    // Both streams are closed here once the loop has copied the last partial block.
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -411,21 +421,23 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // "ObreRo.icad2019." plus fileName names the resource. The lookup goes through
-                // the assembly passed in by the caller, not the one this code runs in.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2019." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                // The loop ends only when Read returns 0, meaning the end of the resource stream.
-                // A 4096-byte resource therefore takes one full block and then one empty read.
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // "ObreRo.icad2019." plus fileName names the resource. The lookup goes through
+                    // the assembly passed in by the caller, not the one this code runs in.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2019." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    // The loop ends only when Read returns 0, meaning the end of the resource stream.
+                    // A 4096-byte resource therefore takes one full block and then one empty read.
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -475,18 +487,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The resource is looked up under "ObreRo.icad2020." followed by fileName.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2020." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The resource is looked up under "ObreRo.icad2020." followed by fileName.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2020." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -536,19 +550,21 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // "ObreRo.icad2021." is the only part that differs from the other icad copy
-                // methods.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2021." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // "ObreRo.icad2021." is the only part that differs from the other icad copy
+                    // methods.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2021." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -597,19 +613,21 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The resource name joins "ObreRo.icad2022." with fileName exactly as passed, so
-                // case and extension must match the embedded name.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2022." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The resource name joins "ObreRo.icad2022." with fileName exactly as passed, so
+                    // case and extension must match the embedded name.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2022." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -657,21 +675,23 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The lookup uses "ObreRo.icad2024." plus fileName, and a missing entry is
-                // reported by the catch below.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2024." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    // Each pass writes only the bytes just read, so the file ends up the same
-                    // length as the resource.
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The lookup uses "ObreRo.icad2024." plus fileName, and a missing entry is
+                    // reported by the catch below.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.icad2024." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        // Each pass writes only the bytes just read, so the file ends up the same
+                        // length as the resource.
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -721,19 +741,21 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The prefix "ObreRo.Class." picks the Class folder's resources out of the given
-                // assembly.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.Class." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The prefix "ObreRo.Class." picks the Class folder's resources out of the given
+                    // assembly.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.Class." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -783,20 +805,22 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // A file must go through the method whose prefix matches the folder it is embedded
-                // in. A manifest lookup does not search subfolders, so a Driver file passed here
-                // resolves to null.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.IxdeRoPDFWriter." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // A file must go through the method whose prefix matches the folder it is embedded
+                    // in. A manifest lookup does not search subfolders, so a Driver file passed here
+                    // resolves to null.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.IxdeRoPDFWriter." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -844,19 +868,21 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The prefix here goes one level deeper, "ObreRo.IxdeRoPDFWriter.Driver.", so
-                // only files directly in Driver match.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.IxdeRoPDFWriter.Driver." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The prefix here goes one level deeper, "ObreRo.IxdeRoPDFWriter.Driver.", so
+                    // only files directly in Driver match.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.IxdeRoPDFWriter.Driver." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
@@ -904,19 +930,21 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = fileInfo.OpenWrite();
-                // The deepest prefix in this class, "ObreRo.IxdeRoPDFWriter.Driver.X64.",
-                // selects the X64 subfolder's files.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.IxdeRoPDFWriter.Driver.X64." + fileName);
-                byte[] buffer = new byte[4096];
-                int byteRead;
-                while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = fileInfo.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, byteRead);
-                }
+                    // The deepest prefix in this class, "ObreRo.IxdeRoPDFWriter.Driver.X64.",
+                    // selects the X64 subfolder's files.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.IxdeRoPDFWriter.Driver.X64." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int byteRead;
+                    while ((byteRead = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, byteRead);
+                    }
 
-                outStream.Close();
-                inStream.Close();
+                    outStream.Close();
+                    inStream.Close();
+                }
 
             }
             catch (Exception ex)
