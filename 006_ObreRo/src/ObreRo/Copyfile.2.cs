@@ -139,74 +139,76 @@ namespace ObreRo
                 
                 // Creates a new empty file, because the old one was deleted above or never
                 // existed.
-                FileStream fs = file.OpenWrite();
-                // Brand resources are tried first with the exact fileName.
-                // GetManifestResourceStream matches names case-sensitively, which is why drawings
-                // need the casing variants below.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
-                // The fallback chain runs only for names ending in .dwg in any casing and only
-                // when no Brand resource matched. A name with another extension gets the Brand
-                // lookup alone.
-                if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
+                using (FileStream fs = file.OpenWrite())
                 {
-                    // First fallback: the same name unchanged, under the dwg prefix.
-                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
-                    if (resFileStream == null)
+                    // Brand resources are tried first with the exact fileName.
+                    // GetManifestResourceStream matches names case-sensitively, which is why drawings
+                    // need the casing variants below.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
+                    // The fallback chain runs only for names ending in .dwg in any casing and only
+                    // when no Brand resource matched. A name with another extension gets the Brand
+                    // lookup alone.
+                    if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
                     {
-                        // Lower-cases both base and extension. Split('.') cuts at every dot and
-                        // only parts 0 and 1 are used, so for Pump.Dwg this tries
-                        // ObreRo.dwg.pump.dwg, but for Pump.v2.dwg it tries
-                        // ObreRo.dwg.pump.v2.
-                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
+                        // First fallback: the same name unchanged, under the dwg prefix.
+                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
                         if (resFileStream == null)
                         {
-                            // Lower-case base with the extension in its original casing: Pump.Dwg
-                            // becomes ObreRo.dwg.pump.Dwg.
-                            resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
+                            // Lower-cases both base and extension. Split('.') cuts at every dot and
+                            // only parts 0 and 1 are used, so for Pump.Dwg this tries
+                            // ObreRo.dwg.pump.dwg, but for Pump.v2.dwg it tries
+                            // ObreRo.dwg.pump.v2.
+                            resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
                             if (resFileStream == null)
                             {
-                                // Original base with the upper-case DWG constant: Pump.Dwg becomes
-                                // ObreRo.dwg.Pump.DWG.
-                                resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
+                                // Lower-case base with the extension in its original casing: Pump.Dwg
+                                // becomes ObreRo.dwg.pump.Dwg.
+                                resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
                                 if (resFileStream == null)
                                 {
-                                    // Upper-case base with a lower-case extension: Pump.Dwg
-                                    // becomes ObreRo.dwg.PUMP.dwg.
-                                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0]+".dwg");
+                                    // Original base with the upper-case DWG constant: Pump.Dwg becomes
+                                    // ObreRo.dwg.Pump.DWG.
+                                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
                                     if (resFileStream == null)
                                     {
-                                        // Upper-case base and extension: Pump.Dwg becomes
-                                        // ObreRo.dwg.PUMP.DWG, the last casing tried in the
-                                        // chain.
-                                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + DWG);
+                                        // Upper-case base with a lower-case extension: Pump.Dwg
+                                        // becomes ObreRo.dwg.PUMP.dwg.
+                                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0]+".dwg");
+                                        if (resFileStream == null)
+                                        {
+                                            // Upper-case base and extension: Pump.Dwg becomes
+                                            // ObreRo.dwg.PUMP.DWG, the last casing tried in the
+                                            // chain.
+                                            resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + DWG);
+                                        }
                                     }
                                 }
                             }
+
                         }
 
                     }
-
-                }
-                // Runs only when every lookup above found nothing, and repeats the original-base
-                // plus .DWG form once more.
-                if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
-                {
+                    // Runs only when every lookup above found nothing, and repeats the original-base
+                    // plus .DWG form once more.
+                    if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
+                    {
                     
-                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
-                }
-                // Fixed 4096-byte buffer, so a large drawing is never held in memory whole.
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
+                    }
+                    // Fixed 4096-byte buffer, so a large drawing is never held in memory whole.
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                // Read returns the number of bytes actually read and 0 at the end of the stream;
-                // writing bytesRead rather than 4096 keeps the last chunk exact. A 10000-byte
-                // resource is read as 4096, 4096, 1808 and then 0.
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                // Closing the file stream flushes the buffered bytes to disk; the resource stream
-                // is closed after it.
-                fs.Close();
-                resFileStream.Close();
+                    // Read returns the number of bytes actually read and 0 at the end of the stream;
+                    // writing bytesRead rather than 4096 keeps the last chunk exact. A 10000-byte
+                    // resource is read as 4096, 4096, 1808 and then 0.
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    // Closing the file stream flushes the buffered bytes to disk; the resource stream
+                    // is closed after it.
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -268,19 +270,21 @@ namespace ObreRo
             try
             {
                 // Creates the target file fresh, since the old one is gone by now.
-                FileStream fs = file.OpenWrite();
-                // The name is the prefix plus fileName exactly as given, so its casing must match
-                // the embedded resource name.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.zwcad." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // The name is the prefix plus fileName exactly as given, so its casing must match
+                    // the embedded resource name.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.zwcad." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                // Same chunked copy as readRes: up to 4096 bytes per read, writing only the count
-                // actually read.
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    // Same chunked copy as readRes: up to 4096 bytes per read, writing only the count
+                    // actually read.
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -334,16 +338,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // The resource name is ObreRo.bcad. followed by fileName exactly as given.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcad." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // The resource name is ObreRo.bcad. followed by fileName exactly as given.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcad." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -398,16 +404,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Prefix plus fileName must match the embedded name exactly, including casing.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv18." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Prefix plus fileName must match the embedded name exactly, including casing.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv18." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -456,17 +464,19 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // For fileName x.lsp the resource read is ObreRo.bcadv19.x.lsp, written to
-                // desPath whatever its file name.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv19." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // For fileName x.lsp the resource read is ObreRo.bcadv19.x.lsp, written to
+                    // desPath whatever its file name.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv19." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -515,16 +525,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Exact, case-sensitive resource name built from the prefix and fileName.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv20." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Exact, case-sensitive resource name built from the prefix and fileName.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv20." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -573,16 +585,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Resource name is the prefix plus fileName unchanged.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv21." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Resource name is the prefix plus fileName unchanged.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv21." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -630,16 +644,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // No casing fallback, so fileName must match the embedded name exactly.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv22." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // No casing fallback, so fileName must match the embedded name exactly.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv22." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -687,16 +703,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Resource name is the prefix plus fileName exactly.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv23." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Resource name is the prefix plus fileName exactly.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv23." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -744,16 +762,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Exact, case-sensitive name built from the prefix and fileName.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv24." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Exact, case-sensitive name built from the prefix and fileName.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv24." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -804,16 +824,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Prefix plus fileName, no fallbacks.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv17." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Prefix plus fileName, no fallbacks.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv17." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -867,17 +889,19 @@ namespace ObreRo
             {
                 byte[] buffer;
                 int bytesRead;
-                    FileStream fs = file.OpenWrite();
-                    // Resource name is ObreRo.acad2015. plus fileName exactly.
-                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2015." + fileName);
-                    buffer = new byte[4096];
+                    using (FileStream fs = file.OpenWrite())
+                    {
+                        // Resource name is ObreRo.acad2015. plus fileName exactly.
+                        Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2015." + fileName);
+                        buffer = new byte[4096];
 
 
-                    // Copies in 4096-byte chunks, writing only the bytes actually read.
-                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                        fs.Write(buffer, 0, bytesRead);
-                    fs.Close();
-                    resFileStream.Close();
+                        // Copies in 4096-byte chunks, writing only the bytes actually read.
+                        while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                            fs.Write(buffer, 0, bytesRead);
+                        fs.Close();
+                        resFileStream.Close();
+                    }
             }
 
             catch (Exception ex)
@@ -928,16 +952,18 @@ namespace ObreRo
             {
                 byte[] buffer;
                 int bytesRead;
-                    FileStream fs = file.OpenWrite();
-                    // Prefix plus fileName, matched case-sensitively.
-                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2023." + fileName);
-                    buffer = new byte[4096];
+                    using (FileStream fs = file.OpenWrite())
+                    {
+                        // Prefix plus fileName, matched case-sensitively.
+                        Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2023." + fileName);
+                        buffer = new byte[4096];
 
 
-                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                        fs.Write(buffer, 0, bytesRead);
-                    fs.Close();
-                    resFileStream.Close();
+                        while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                            fs.Write(buffer, 0, bytesRead);
+                        fs.Close();
+                        resFileStream.Close();
+                    }
             }
 
             catch (Exception ex)
@@ -987,16 +1013,18 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Resource name is ObreRo.DHacad. plus fileName exactly as given.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.DHacad." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Resource name is ObreRo.DHacad. plus fileName exactly as given.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.DHacad." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
+                }
 
             }
 
@@ -1048,16 +1076,18 @@ namespace ObreRo
             {
                 byte[] buffer;
                 int bytesRead;
-                    FileStream fs = file.OpenWrite();
-                    // Prefix plus fileName, no casing fallbacks.
-                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2017." + fileName);
-                    buffer = new byte[4096];
+                    using (FileStream fs = file.OpenWrite())
+                    {
+                        // Prefix plus fileName, no casing fallbacks.
+                        Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2017." + fileName);
+                        buffer = new byte[4096];
 
 
-                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                        fs.Write(buffer, 0, bytesRead);
-                    fs.Close();
-                    resFileStream.Close();
+                        while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                            fs.Write(buffer, 0, bytesRead);
+                        fs.Close();
+                        resFileStream.Close();
+                    }
             }
 
             catch (Exception ex)
@@ -1107,17 +1137,19 @@ namespace ObreRo
 
             try
             {
-                FileStream fs = file.OpenWrite();
-                // Resource name is ObreRo.acad2018. plus fileName exactly.
-                Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2018." + fileName);
-                byte[] buffer = new byte[4096];
-                int bytesRead;
+                using (FileStream fs = file.OpenWrite())
+                {
+                    // Resource name is ObreRo.acad2018. plus fileName exactly.
+                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.acad2018." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int bytesRead;
 
-                while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
-                    fs.Write(buffer, 0, bytesRead);
-                fs.Close();
-                resFileStream.Close();
+                    while ((bytesRead = resFileStream.Read(buffer, 0, 4096)) > 0)
+                        fs.Write(buffer, 0, bytesRead);
+                    fs.Close();
+                    resFileStream.Close();
 
+                }
             }
 
             catch (Exception ex)
