@@ -174,8 +174,9 @@ namespace ObreRo
                     threadprogress3.Start();
                     Class.LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath.ToString() + item + "...");
                     AppendToRichTextBox(uiprogress.richtbk_Progress, "Kopiera filer: " + new FileInfo(Vars.IxdeRopath.ToString() + item).FullName);
+                    int progressValue = tempI;
                     Thread threadUpdate = new Thread(() =>
-                                                             SetProgressBarValue(uiprogress.progressBar1, tempI * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
+                                                             SetProgressBarValue(uiprogress.progressBar1, progressValue * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
 
                                               );
                     threadUpdate.Start();
@@ -310,13 +311,13 @@ namespace ObreRo
                                 if (nodeList.Count != 0)
                                 {
                                     XmlAttribute nodelegacyVal = nodeList[0].Attributes["useLegacyV2RuntimeActivationPolicy"];
-                                    if (nodelegacyVal != null && nodelegacyVal.Value.ToLower() != "true")
+                                    if (nodelegacyVal == null || nodelegacyVal.Value.ToLower() != "true")
                                     {
                                         _isTagRequire = true;
                                     }
                                     if (nodeList[0].ChildNodes[0] != null && nodeList[0].ChildNodes[0].Name.ToLower() == "supportedruntime")
                                     {
-                                        XmlAttribute nodelegacyversionVal = nodeList[0].Attributes["version"];
+                                        XmlAttribute nodelegacyversionVal = nodeList[0].ChildNodes[0].Attributes["version"];
                                         if (nodelegacyversionVal != null && nodelegacyversionVal.Value.ToLower() != "v4.0")
                                         {
                                             _isTagRequire = true;
@@ -381,13 +382,13 @@ namespace ObreRo
                             if (nodeList.Count != 0)
                             {
                                 XmlAttribute nodelegacyVal = nodeList[0].Attributes["useLegacyV2RuntimeActivationPolicy"];
-                                if (nodelegacyVal != null && nodelegacyVal.Value.ToLower() != "true")
+                                if (nodelegacyVal == null || nodelegacyVal.Value.ToLower() != "true")
                                 {
                                     _isTagRequire = true;
                                 }
                                 if (nodeList[0].ChildNodes[0] != null && nodeList[0].ChildNodes[0].Name.ToLower() == "supportedruntime")
                                 {
-                                    XmlAttribute nodelegacyversionVal = nodeList[0].Attributes["version"];
+                                    XmlAttribute nodelegacyversionVal = nodeList[0].ChildNodes[0].Attributes["version"];
                                     if (nodelegacyversionVal != null && nodelegacyversionVal.Value.ToLower() != "v4.0")
                                     {
                                         _isTagRequire = true;
@@ -549,7 +550,7 @@ namespace ObreRo
                             {
                                 sw1.WriteLine("(setq vvsstartuplisploaded 0)");
                                 sw1.WriteLine("(if (findfile \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_acad.lsp\") (load \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_acad.lsp\"))");
-                                sw1.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                                sw1.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                                 sw1.Write(AcadLspDocData);
                             }
                         }
@@ -658,7 +659,7 @@ namespace ObreRo
                             {
                                 sw2.WriteLine("(setq vvsstartuplisploaded 0)");
                                 sw2.WriteLine("(if (findfile \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_zcad.lsp\") (load \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_zcad.lsp\"))");
-                                sw2.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                                sw2.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                                 sw2.Write(AcadLspDocData);
                             }
                         }
@@ -969,7 +970,7 @@ namespace ObreRo
                                 }
                                 sw1.WriteLine("(setq vvsstartuplisploaded 0)");
                                 sw1.WriteLine("(if (findfile \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_bcad.lsp\") (load \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_bcad.lsp\"))");
-                                sw1.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                                sw1.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                                 sw1.Write(AcadLspDocData);
                             }
                         } else {
@@ -1009,7 +1010,7 @@ namespace ObreRo
                                 }
                                 sw1.WriteLine("(setq vvsstartuplisploaded 0)");
                                 sw1.WriteLine("(if (findfile \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_bcad.lsp\") (load \"" + temp[1].Replace("\\", "\\\\") + Vars.vvsfilename+"_bcad.lsp\"))");
-                                sw1.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                                sw1.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                                 sw1.Write(on_start_lspContent);
                             }
                         }
@@ -1054,8 +1055,9 @@ namespace ObreRo
                                    UpdateProgress(uiprogress.lbl_Progress, "Kopiera filer: " + item + "..."));
                             threadprogress4.Start();
                             Class.LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath.ToString() + item + "...");
+                            int progressValue = tempI;
                             Thread threadUpdate = new Thread(() =>
-                                                                     SetProgressBarValue(uiprogress.progressBar1, tempI * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
+                                                                     SetProgressBarValue(uiprogress.progressBar1, progressValue * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
 
                                                       );
                             threadUpdate.Start();
@@ -1513,7 +1515,7 @@ namespace ObreRo
                     File.Copy(Vars.IxdeRopath.ToString() + "\\WPFControlsVVS.dll", temp[1] + "\\WPFControlsVVS.dll", true);
                     if (File.Exists(temp[1] + "\\IxdeRoVVS.install"))
                         File.Delete(temp[1] + "\\IxdeRoVVS.install");
-                    File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS.install", temp[1] + "\\IxdeRoVVS.install");
+                    File.Copy(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS.install", temp[1] + "\\IxdeRoVVS.install", true);
 
                     if (File.Exists(temp[1] + "\\IxdeRoVVSgetApplicationStatus.dll"))
                     {
@@ -1523,8 +1525,9 @@ namespace ObreRo
                     {
                         File.Delete(temp[1] + "\\IxdeRoVVS_getApplicationStatus.lsp");
                     }
-                    File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS_getApplicationStatus.lsp", temp[1] + "\\IxdeRoVVS_getApplicationStatus.lsp");
-                    File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", temp[1] + "\\IxdeRoVVSgetApplicationStatus.dll");
+                    File.Copy(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS_getApplicationStatus.lsp", temp[1] + "\\IxdeRoVVS_getApplicationStatus.lsp", true);
+                    if (File.Exists(Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll"))
+                        File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", temp[1] + "\\IxdeRoVVSgetApplicationStatus.dll");
                     Class.LogBL.WriteLog("Copied " + temp[1] + "\\" + Vars.vvsfilename+"UI.dll");
 
                     if (temp[2].ToLower().Contains("autocad") || temp[2].ToLower().Contains("seltevel"))
@@ -1589,8 +1592,9 @@ namespace ObreRo
                     threadprogress3.Start();
                     Class.LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath.ToString() + "\\IxdeRoPDFWriter\\" + item + "...");
                     AppendToRichTextBox(uiprogress.richtbk_Progress, "Kopiera filer: " + new FileInfo(Vars.IxdeRopath.ToString() + "\\IxdeRoPDFWriter\\" + item).FullName);
+                    int progressValue = tempI;
                     Thread threadUpdate = new Thread(() =>
-                                                             SetProgressBarValue(uiprogress.progressBar1, tempI * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
+                                                             SetProgressBarValue(uiprogress.progressBar1, progressValue * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
 
                                               );
                     threadUpdate.Start();
@@ -1611,8 +1615,9 @@ namespace ObreRo
                     threadprogress3.Start();
                     Class.LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath.ToString() + "\\IxdeRoPDFWriter\\Driver\\" + item + "...");
                     AppendToRichTextBox(uiprogress.richtbk_Progress, "Kopiera filer: " + new FileInfo(Vars.IxdeRopath.ToString() + "\\IxdeRoPDFWriter\\Driver\\" + item).FullName);
+                    int progressValue = tempI;
                     Thread threadUpdate = new Thread(() =>
-                                                             SetProgressBarValue(uiprogress.progressBar1, tempI * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
+                                                             SetProgressBarValue(uiprogress.progressBar1, progressValue * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
 
                                               );
                     threadUpdate.Start();
@@ -1633,8 +1638,9 @@ namespace ObreRo
                     threadprogress3.Start();
                     Class.LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath.ToString() + "\\IxdeRoPDFWriter\\Driver\\X64\\" + item + "...");
                     AppendToRichTextBox(uiprogress.richtbk_Progress, "Kopiera filer: " + new FileInfo(Vars.IxdeRopath.ToString() + "\\IxdeRoPDFWriter\\Driver\\X64\\" + item).FullName);
+                    int progressValue = tempI;
                     Thread threadUpdate = new Thread(() =>
-                                                             SetProgressBarValue(uiprogress.progressBar1, tempI * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
+                                                             SetProgressBarValue(uiprogress.progressBar1, progressValue * 100d / (Files.Length + custpdffiles.Length + custpdffiles1.Length + custpdffiles2.Length) * 1d)
 
                                               );
                     threadUpdate.Start();
