@@ -107,79 +107,81 @@ namespace ObreRo
                 // it is open. It throws DirectoryNotFoundException when the folder in desPath does
                 // not exist, and that case lands in the catch at the end, so the target folder
                 // must exist before this call.
-                FileStream outStream = outFile.OpenWrite();
-                // Manifest resource names are the default namespace, the folder path with dots and
-                // the file name, and the lookup is case-sensitive. A file named Pipe.dwg is
-                // therefore looked up as ObreRo.Brand.Pipe.dwg. GetManifestResourceStream
-                // returns null when no resource has exactly that name.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
-                // The extension test lowers the name first, so .dwg, .Dwg and .DWG all enter the
-                // fallback search. For any other extension, a null from the Brand lookup goes
-                // straight to the copy loop. Reading the null stream there throws, and the outer
-                // catch shows the dialog.
-                if (fileName.ToLower().EndsWith(".dwg") && inStream == null)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    // The dwg folder is tried next, with the name exactly as the caller gave it.
-                    inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
-
-                    if (inStream == null)
+                    // Manifest resource names are the default namespace, the folder path with dots and
+                    // the file name, and the lookup is case-sensitive. A file named Pipe.dwg is
+                    // therefore looked up as ObreRo.Brand.Pipe.dwg. GetManifestResourceStream
+                    // returns null when no resource has exactly that name.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
+                    // The extension test lowers the name first, so .dwg, .Dwg and .DWG all enter the
+                    // fallback search. For any other extension, a null from the Brand lookup goes
+                    // straight to the copy loop. Reading the null stream there throws, and the outer
+                    // catch shows the dialog.
+                    if (fileName.ToLower().EndsWith(".dwg") && inStream == null)
                     {
-                        // Each later step rebuilds the name from the text before the first dot and
-                        // the text after it, changing only letter case, which assumes the name has
-                        // a single dot. For Pipe.Dwg this step tries ObreRo.dwg.Pipe.dwg,
-                        // keeping the base name and lowering the extension.
-                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
+                        // The dwg folder is tried next, with the name exactly as the caller gave it.
+                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
+
                         if (inStream == null)
                         {
-                            // Both parts are lowered, so Pipe.Dwg is tried as
-                            // ObreRo.dwg.pipe.dwg.
-                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
+                            // Each later step rebuilds the name from the text before the first dot and
+                            // the text after it, changing only letter case, which assumes the name has
+                            // a single dot. For Pipe.Dwg this step tries ObreRo.dwg.Pipe.dwg,
+                            // keeping the base name and lowering the extension.
+                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
                             if (inStream == null)
                             {
-                                // The base name is lowered and the extension kept as given, so
-                                // Pipe.Dwg is tried as ObreRo.dwg.pipe.Dwg.
-                                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
+                                // Both parts are lowered, so Pipe.Dwg is tried as
+                                // ObreRo.dwg.pipe.dwg.
+                                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
                                 if (inStream == null)
                                 {
-                                    // The base name is kept as given and the extension is fixed to
-                                    // upper case, so Pipe.Dwg is tried as ObreRo.dwg.Pipe.DWG.
-                                    inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + ".DWG");
+                                    // The base name is lowered and the extension kept as given, so
+                                    // Pipe.Dwg is tried as ObreRo.dwg.pipe.Dwg.
+                                    inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
                                     if (inStream == null)
                                     {
-                                        // The base name is upper-cased and a lower-case extension
-                                        // added, so Pipe.Dwg is tried as ObreRo.dwg.PIPE.dwg.
-                                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".dwg");
+                                        // The base name is kept as given and the extension is fixed to
+                                        // upper case, so Pipe.Dwg is tried as ObreRo.dwg.Pipe.DWG.
+                                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + ".DWG");
                                         if (inStream == null)
                                         {
-                                            // The last spelling is all upper case,
-                                            // ObreRo.dwg.PIPE.DWG. If this also returns null,
-                                            // inStream stays null and the first Read below throws
-                                            // into the catch.
-                                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".DWG");
+                                            // The base name is upper-cased and a lower-case extension
+                                            // added, so Pipe.Dwg is tried as ObreRo.dwg.PIPE.dwg.
+                                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".dwg");
+                                            if (inStream == null)
+                                            {
+                                                // The last spelling is all upper case,
+                                                // ObreRo.dwg.PIPE.DWG. If this also returns null,
+                                                // inStream stays null and the first Read below throws
+                                                // into the catch.
+                                                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".DWG");
+                                            }
                                         }
                                     }
                                 }
                             }
                         }
                     }
-                }
-                // At most 4096 bytes move per pass, so a resource of any size is streamed without
-                // being loaded whole into memory.
-                byte[] buffer = new byte[4096];
-                int x;
+                    // At most 4096 bytes move per pass, so a resource of any size is streamed without
+                    // being loaded whole into memory.
+                    byte[] buffer = new byte[4096];
+                    int x;
 
 
-                // Read returns the number of bytes it actually delivered and returns zero only at
-                // the end, and only that count is written. A 10000-byte resource is copied as
-                // 4096, 4096 and 1808 bytes, then the fourth Read returns 0 and the loop stops.
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
-                {
-                    outStream.Write(buffer, 0, x);
+                    // Read returns the number of bytes it actually delivered and returns zero only at
+                    // the end, and only that count is written. A 10000-byte resource is copied as
+                    // 4096, 4096 and 1808 bytes, then the fourth Read returns 0 and the loop stops.
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    // Closing the output stream flushes FileStream's internal buffer to disk, so the
+                    // target holds the full resource only after this call.
+                    outStream.Close();
+                    inStream.Close();
                 }
-                // Closing the output stream flushes FileStream's internal buffer to disk, so the
-                // target holds the full resource only after this call.
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -243,21 +245,23 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
+                using (FileStream outStream = outFile.OpenWrite())
                 // The lookup is an exact match under ObreRo.zwcad. with the resource's own
                 // letter case. A miss leaves inStream null, so Read throws into the catch below.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.zwcad." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                // This is the same chunked copy as in readRes. Each pass writes exactly the x
-                // bytes that were read, so after closing, the file length equals the resource
-                // length.
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.zwcad." + fileName))
                 {
-                    outStream.Write(buffer, 0, x);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    // This is the same chunked copy as in readRes. Each pass writes exactly the x
+                    // bytes that were read, so after closing, the file length equals the resource
+                    // length.
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -307,18 +311,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
+                using (FileStream outStream = outFile.OpenWrite())
                 // The prefix ObreRo.bcad. carries no version suffix and is separate from the
                 // versioned bcadvNN prefixes read by the methods below.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcad." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcad." + fileName))
                 {
-                    outStream.Write(buffer, 0, x);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -367,18 +373,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
+                using (FileStream outStream = outFile.OpenWrite())
                 // Each versioned method reads its own prefix, so the same fileName can map to a
                 // separate embedded resource for each version.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv18." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv18." + fileName))
                 {
-                    outStream.Write(buffer, 0, x);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -426,18 +434,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.bcadv19. followed by fileName exactly, with no
-                // alternative spellings tried.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv19." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.bcadv19. followed by fileName exactly, with no
+                    // alternative spellings tried.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv19." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -487,16 +497,18 @@ namespace ObreRo
             {
                 // FileInfo.OpenWrite opens the target with no sharing. No other process can open
                 // the file until the close call below.
-                FileStream outStream = outFile.OpenWrite();
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv20." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv20." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -541,18 +553,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.bcadv21. followed by fileName. A null result is
-                // not checked, and the catch below reports the resulting exception.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv21." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.bcadv21. followed by fileName. A null result is
+                    // not checked, and the catch below reports the resulting exception.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv21." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -599,18 +613,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv22." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                // x is never larger than the 4096-byte buffer, so each Write stays inside the
-                // filled part of the buffer.
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv22." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    // x is never larger than the 4096-byte buffer, so each Write stays inside the
+                    // filled part of the buffer.
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -655,18 +671,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.bcadv23. plus fileName, and the lookup is
-                // case-sensitive.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv23." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.bcadv23. plus fileName, and the lookup is
+                    // case-sensitive.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv23." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -713,16 +731,18 @@ namespace ObreRo
             {
                 // OpenWrite starts writing at offset 0. The earlier delete is what ensures no
                 // bytes from a previous version remain past the new end.
-                FileStream outStream = outFile.OpenWrite();
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv24." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv24." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -767,17 +787,19 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.bcadv17. plus fileName.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv17." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.bcadv17. plus fileName.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.bcadv17." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -822,18 +844,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.acad2015. plus fileName. Each acadNNNN method
-                // reads only its own prefix.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2015." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.acad2015. plus fileName. Each acadNNNN method
+                    // reads only its own prefix.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2015." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -878,18 +902,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.acad2023. plus fileName, looked up with exact
-                // letter case.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2023." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.acad2023. plus fileName, looked up with exact
+                    // letter case.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2023." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -936,18 +962,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
+                using (FileStream outStream = outFile.OpenWrite())
                 // The resource name is ObreRo.DHacad. plus fileName, with no alternative
                 // spellings.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.DHacad." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.DHacad." + fileName))
                 {
-                    outStream.Write(buffer, 0, x);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -991,18 +1019,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.acad2017. plus fileName. A miss surfaces only as
-                // the dialog in the catch below.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2017." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.acad2017. plus fileName. A miss surfaces only as
+                    // the dialog in the catch below.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2017." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -1047,17 +1077,19 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
-                // The resource name is ObreRo.acad2018. plus fileName.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2018." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (FileStream outStream = outFile.OpenWrite())
                 {
-                    outStream.Write(buffer, 0, x);
+                    // The resource name is ObreRo.acad2018. plus fileName.
+                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2018." + fileName);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
@@ -1102,18 +1134,20 @@ namespace ObreRo
 
             try
             {
-                FileStream outStream = outFile.OpenWrite();
+                using (FileStream outStream = outFile.OpenWrite())
                 // The resource name is ObreRo.acad2019. plus fileName, looked up with exact
                 // letter case.
-                Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2019." + fileName);
-                byte[] buffer = new byte[4096];
-                int x;
-                while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                using (Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.acad2019." + fileName))
                 {
-                    outStream.Write(buffer, 0, x);
+                    byte[] buffer = new byte[4096];
+                    int x;
+                    while ((x = inStream.Read(buffer, 0, 4096)) > 0)
+                    {
+                        outStream.Write(buffer, 0, x);
+                    }
+                    outStream.Close();
+                    inStream.Close();
                 }
-                outStream.Close();
-                inStream.Close();
             }
             catch (Exception u)
             {
