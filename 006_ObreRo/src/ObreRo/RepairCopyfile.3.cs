@@ -49,17 +49,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.acad2020." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.acad2020." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -98,17 +100,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.acad2021." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.acad2021." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -147,17 +151,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2017." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2017." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -197,17 +203,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2018." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2018." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -247,17 +255,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2019." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2019." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -297,17 +307,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2020." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2020." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -346,17 +358,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2021." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2021." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -395,17 +409,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2022." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2022." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -445,17 +461,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2024." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.icad2024." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -494,17 +512,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.acad2015." + fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.acad2015." + fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -545,17 +565,19 @@ namespace ObreRo
 
             try
             {
-                System.IO.FileStream fileStream = orgFile.OpenWrite();
-                System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.Class."+fileName);
-                byte[] bytes = new byte[4096];
-                int read;
-                while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                using (System.IO.FileStream fileStream = orgFile.OpenWrite())
+                using (System.IO.Stream resStream = curAssembly.GetManifestResourceStream("ObreRo.Class."+fileName))
                 {
-                    fileStream.Write(bytes, 0, read);
-                }
+                    byte[] bytes = new byte[4096];
+                    int read;
+                    while ((read = resStream.Read(bytes, 0, 4096)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, read);
+                    }
 
-                fileStream.Close();
-                resStream.Close();
+                    fileStream.Close();
+                    resStream.Close();
+                }
             }
             catch (Exception ex)
             {
