@@ -1492,10 +1492,11 @@ namespace ObreRo
 
           LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath + "\\" + FileItem + "...");
 
-          // This lambda captures the single num1 variable shared by all iterations, not a per-item
-          // copy.
+          // This lambda captures a per-item copy of num1, not the variable shared by all
+          // iterations.
+          int progressValue = num1;
           var progressUpdateThread3 = new Thread(
-            () => { this.SetProgressBarValue(progressbar, num1 * 100d / Files.Length); });
+            () => { this.SetProgressBarValue(progressbar, progressValue * 100d / Files.Length); });
 
           progressUpdateThread3.Start();
           ++num1;
@@ -1660,16 +1661,12 @@ namespace ObreRo
                   bool isAddNode = false;
                   if (configNodeList.Count != 0)
                   {
-                    // A legacy-policy attribute whose value is anything other than "true"
-                    // (compared case-insensitively) marks the element for replacement. When the
-                    // attribute is absent, this test alone does not trigger a rewrite.
+                    // A legacy-policy attribute that is absent, or whose value is anything other
+                    // than "true" (compared case-insensitively), marks the element for replacement.
                     XmlAttribute legacyPolicyAttribute = configNodeList[0].Attributes["useLegacyV2RuntimeActivationPolicy"];
-                    if (legacyPolicyAttribute != null)
+                    if (legacyPolicyAttribute == null || legacyPolicyAttribute.Value.ToLower() != "true")
                     {
-                      if (legacyPolicyAttribute.Value.ToLower() != "true")
-                      {
-                        isAddNode = true;
-                      }
+                      isAddNode = true;
                     }
                     // XmlNodeList's indexer returns null for an index past the end. An empty
                     // startup element therefore takes the else branch and is rebuilt, rather than
@@ -1680,7 +1677,7 @@ namespace ObreRo
                       // other element comes first, the whole startup element is rebuilt.
                       if (configNodeList[0].ChildNodes[0].Name.ToLower() == "supportedruntime")
                       {
-                        XmlAttribute versionAttribute = configNodeList[0].Attributes["version"];
+                        XmlAttribute versionAttribute = configNodeList[0].ChildNodes[0].Attributes["version"];
                         if (versionAttribute != null)
                         {
                           if (versionAttribute.Value.ToLower() != "v4.0")
@@ -1779,18 +1776,15 @@ namespace ObreRo
                 if (configNodeList.Count != 0)
                 {
                   XmlAttribute legacyPolicyAttribute = configNodeList[0].Attributes["useLegacyV2RuntimeActivationPolicy"];
-                  if (legacyPolicyAttribute != null)
+                  if (legacyPolicyAttribute == null || legacyPolicyAttribute.Value.ToLower() != "true")
                   {
-                    if (legacyPolicyAttribute.Value.ToLower() != "true")
-                    {
-                      isAddNode = true;
-                    }
+                    isAddNode = true;
                   }
                   if (configNodeList[0].ChildNodes[0] != null)
                   {
                     if (configNodeList[0].ChildNodes[0].Name.ToLower() == "supportedruntime")
                     {
-                      XmlAttribute versionAttribute = configNodeList[0].Attributes["version"];
+                      XmlAttribute versionAttribute = configNodeList[0].ChildNodes[0].Attributes["version"];
                       if (versionAttribute != null)
                       {
                         if (versionAttribute.Value.ToLower() != "v4.0")
@@ -2017,7 +2011,7 @@ namespace ObreRo
                   // Sets menu item P1.8 with "=" or "=~" depending on vvsstartuplisploaded. That
                   // variable is preset to 0 by the line above and set to 1 inside the generated
                   // script when its loading block runs.
-                  sw.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                  sw.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                   sw.Write(input);
                 }
               }
@@ -2143,7 +2137,7 @@ namespace ObreRo
                 {
                   sw1.WriteLine("(setq vvsstartuplisploaded 0)");
                   sw1.WriteLine("(if (findfile \"" + strArray2[1].Replace(@"\", @"\\") + Vars.vvsfilename + "_zcad.lsp\") (load \"" + strArray2[1].Replace(@"\", @"\\") + Vars.vvsfilename + "_zcad.lsp\"))");
-                  sw1.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                  sw1.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                   sw1.Write(input);
                 }
               }
@@ -2500,7 +2494,7 @@ namespace ObreRo
                   }
                   sw1.WriteLine("(setq vvsstartuplisploaded 0)");
                   sw1.WriteLine("(if (findfile \"" + strArray2[1].Replace(@"\", @"\\") + Vars.vvsfilename + "_bcad.lsp\") (load \"" + strArray2[1].Replace(@"\", @"\\") + Vars.vvsfilename + "_bcad.lsp\"))");
-                  sw1.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                  sw1.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                   sw1.Write(input);
                 }
               }
@@ -2556,7 +2550,7 @@ namespace ObreRo
                   }
                   sw1.WriteLine("(setq vvsstartuplisploaded 0)");
                   sw1.WriteLine("(if (findfile \"" + strArray2[1].Replace(@"\", @"\\") + Vars.vvsfilename + "_bcad.lsp\") (load \"" + strArray2[1].Replace(@"\", @"\\") + Vars.vvsfilename + "_bcad.lsp\"))");
-                  sw1.WriteLine("(if vvsstartuplisploaded (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
+                  sw1.WriteLine("(if (= vvsstartuplisploaded 1) (menucmd \"P1.8=\") (menucmd \"P1.8=~\"))");
                   sw1.Write(on_startscript);
                 }
               }
@@ -2617,8 +2611,9 @@ namespace ObreRo
 
               LogBL.WriteLog("Kopiera filer: " + Vars.IxdeRopath.ToString() + "\\" + name + "...");
 
+              int progressValue = num2;
               var progressUpdateThread3 = new Thread(
-                () => { this.SetProgressBarValue(progressbar, num2 * 100d / Files.Length); });
+                () => { this.SetProgressBarValue(progressbar, progressValue * 100d / Files.Length); });
 
               progressUpdateThread3.Start();
               ++num2;
@@ -3165,11 +3160,11 @@ namespace ObreRo
           readRes(Vars.vvsfilename + "UI.dll", strArray2[1], executingAssembly);
           File.Copy(Vars.IxdeRopath.ToString() + "\\WPFControlsVVS.dll", strArray2[1] + "\\WPFControlsVVS.dll", true);
 
-          // File.Move cannot overwrite, so the target's old marker is deleted first. The marker is
-          // moved out of the install folder, not copied.
+          // The target's old marker is deleted first. The marker is copied, so it stays in the
+          // install folder for later entries.
           if (File.Exists(strArray2[1] + "\\IxdeRoVVS.install"))
             File.Delete(strArray2[1] + "\\IxdeRoVVS.install");
-          File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS.install", strArray2[1] + "\\IxdeRoVVS.install");
+          File.Copy(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS.install", strArray2[1] + "\\IxdeRoVVS.install", true);
 
           // Old copies of the status DLL and LISP file are deleted in the product folder before
           // the moves, for the same no-overwrite reason.
@@ -3177,9 +3172,11 @@ namespace ObreRo
             File.Delete(strArray2[1] + "\\IxdeRoVVSgetApplicationStatus.dll");
           if (File.Exists(strArray2[1] + "\\IxdeRoVVS_getApplicationStatus.lsp"))
             File.Delete(strArray2[1] + "\\IxdeRoVVS_getApplicationStatus.lsp");
-          // Both files are moved, so after this step the install folder no longer holds them.
-          File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS_getApplicationStatus.lsp", strArray2[1] + "\\IxdeRoVVS_getApplicationStatus.lsp");
-          File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", strArray2[1] + "\\IxdeRoVVSgetApplicationStatus.dll");
+          // The LISP file is copied; the DLL, when this entry's branch extracted it, is moved, so
+          // after this step the install folder no longer holds the DLL.
+          File.Copy(Vars.IxdeRopath.ToString() + "\\IxdeRoVVS_getApplicationStatus.lsp", strArray2[1] + "\\IxdeRoVVS_getApplicationStatus.lsp", true);
+          if (File.Exists(Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll"))
+            File.Move(Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", strArray2[1] + "\\IxdeRoVVSgetApplicationStatus.dll");
           LogBL.WriteLog("Copied " + strArray2[1] + "\\" + Vars.vvsfilename + "UI.dll");
           // Print configuration files are refreshed only for "autocad" and "seltevel" entries.
           // Errors are logged and do not stop the rest of the repair.
