@@ -70,6 +70,7 @@ namespace ObreRo
             }
               string baseKey = @"Software\wow6432node\microsoft\windows\currentversion\uninstall\{A1649EB4-3C4E-4623-AFE4-DC84C97AB834}";
                 RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(baseKey);
+                if (key != null) key.Close();
                 string IxdeRopath = RFunct.ReadValue(Microsoft.Win32.Registry.CurrentUser, Vars.HKEY_CURRENT_USER_SETTINGS, "Install");
                 if (key == null || IxdeRopath == null)
             {
@@ -215,6 +216,7 @@ namespace ObreRo
                 }
                 string baseKey = @"Software\wow6432node\microsoft\windows\currentversion\uninstall\{A1649EB4-3C4E-4623-AFE4-DC84C97AB834}";
                 RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(baseKey);
+                if (key != null) key.Close();
                 string IxdeRopath = RFunct.ReadValue(Microsoft.Win32.Registry.CurrentUser, Vars.HKEY_CURRENT_USER_SETTINGS, "Install");
                 if (key == null || IxdeRopath == null)
                 {
@@ -342,13 +344,21 @@ namespace ObreRo
         private void txt_path_TextChanged(object sender, TextChangedEventArgs e)
         {
 
-            if (!txt_path.Text.EndsWith(@"\"))
+            bool isShare = txt_path.Text.StartsWith(@"\\");
+            string fixedPath = txt_path.Text.Replace(@"\\", @"\");
+            if (isShare)
             {
-                txt_path.Text = txt_path.Text.Replace(@"\\", @"\") + @"\";
+                fixedPath = @"\" + fixedPath;
             }
-            else
+            if (!fixedPath.EndsWith(@"\"))
             {
-                txt_path.Text = txt_path.Text.Replace(@"\\", @"\");
+                fixedPath = fixedPath + @"\";
+            }
+            if (fixedPath != txt_path.Text)
+            {
+                int caret = txt_path.CaretIndex;
+                txt_path.Text = fixedPath;
+                txt_path.CaretIndex = Math.Min(caret, fixedPath.Length);
             }
             Vars.IxdeRopath = txt_path.Text.ToString();
         }
