@@ -32,7 +32,7 @@ namespace ObreRo
         /// Holds the one instance that getInstance hands out. It is set by whichever happens first:
         /// the constructor of the first window ever built, or getInstance building one itself.
         /// Because it is static, all callers in the process share it. In this class it is only
-        /// assigned when it is null, so once set it keeps pointing at that first window.
+        /// assigned when it is null, so once set it keeps pointing at that window until it closes.
         /// </summary>
         private static UnInstallWindow _view;
         /// <summary>
@@ -1202,6 +1202,7 @@ namespace ObreRo
             // assignment then stores the same object again.
             if (_view == null)
                 _view = this;
+            Closed += (s, e) => { if (_view == this) _view = null; };
 
         }
 
@@ -1219,10 +1220,10 @@ namespace ObreRo
 
         /// <summary>
         /// Lazy single-instance accessor. The first call creates the window and every later call
-        /// returns that same object. Constructing a WPF Window requires an STA thread, normally the
-        /// UI thread, so this must be called from there whenever it may build the window. Later
-        /// calls only read the field, but the returned window can still be used only through the
-        /// thread that created it.
+        /// returns that same object until it is closed. Constructing a WPF Window requires an STA
+        /// thread, normally the UI thread, so this must be called from there whenever it may build
+        /// the window. Later calls only read the field, but the returned window can still be used
+        /// only through the thread that created it.
         /// </summary>
         public static UnInstallWindow getInstance()
         {
@@ -1233,8 +1234,8 @@ namespace ObreRo
                 _view = new UnInstallWindow();
 
             // Returns the recorded window, which is either the one just built or the first one
-            // created earlier. Callers receive the same reference every time, so state set on it,
-            // such as regPath, is seen by every later caller.
+            // created earlier. Callers receive the same reference while it stays open, so state set
+            // on it, such as regPath, is seen by every later caller.
             return _view;
 
         }
