@@ -196,6 +196,7 @@ namespace TelmeNix
 
                                 }
 
+                                using (rk)
                                 if (rk != null)
                                 {
                                     foreach (string valuename in rk.GetValueNames())
@@ -220,9 +221,10 @@ namespace TelmeNix
 
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-                                return "error";
+                                appendlog("btnResetEnv_Click " + regEntry2clear + " " + ex.Message + " " + ex.StackTrace);
+                                list.Add("error");
                             }
 
                         }
