@@ -449,7 +449,10 @@ namespace TelmeNix
 
 
                     if (settingsKey != null)
+                    {
                         keyval = (string)settingsKey.GetValue("CADProgram");
+                        settingsKey.Close();
+                    }
 
 
 
@@ -496,7 +499,7 @@ namespace TelmeNix
                             try
                             {
 
-                                RegistryKey hkcu0 = rk.OpenSubKey("Software\\" + Vars.vvsfilename + "\\Settings\\" + currentVersion.Split(' ').Last());
+                                using (RegistryKey hkcu0 = rk.OpenSubKey("Software\\" + Vars.vvsfilename + "\\Settings\\" + currentVersion.Split(' ').Last()))
 
                                 if (hkcu0 != null)
                                     keyval = (string)hkcu0.GetValue("CADProgram");
@@ -514,7 +517,7 @@ namespace TelmeNix
 
                             try
                             {
-                                RegistryKey hkcu0 = rk.OpenSubKey("Software\\" + Vars.vvsfilename + "\\Settings");
+                                using (RegistryKey hkcu0 = rk.OpenSubKey("Software\\" + Vars.vvsfilename + "\\Settings"))
 
                                 if (hkcu0 != null)
                                     keyval = (string)hkcu0.GetValue("CADProgram");
@@ -547,18 +550,20 @@ namespace TelmeNix
 
                 for (int i = 0; i < Vars.acadList.Count; i++)
                 {
-                    list = (string[])Vars.acadList[i];
+                    string[] candidate = (string[])Vars.acadList[i];
 
                     //get installtion key
 
-                    if (list[0].ToLower() == keyval.ToLower())
+                    if (candidate[0].ToLower() == keyval.ToLower())
                     {
+                        list = candidate;
                         break;
                     }
                 }
 
                 ArrayList templatePathArr = new ArrayList();
-                templatePathArr.Add(list[1] + "$" + list[0] + "$" + list[2]);
+                if (list != null)
+                    templatePathArr.Add(list[1] + "$" + list[0] + "$" + list[2]);
 
 
                 // Create a file to write to.
@@ -713,7 +718,7 @@ namespace TelmeNix
                 UseShellExecute = true,
                 WorkingDirectory = Environment.CurrentDirectory,
                 FileName = Application.ExecutablePath,
-                Arguments = String.Join(" ", cmdargs.ToArray()),
+                Arguments = String.Join(" ", cmdargs.Select(a => "\"" + (a.EndsWith("\\") ? a + "\\" : a) + "\"").ToArray()),
 
                 Verb = "runas"//This ist the magic it will trigger the UAC 
             };
