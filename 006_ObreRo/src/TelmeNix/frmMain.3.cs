@@ -90,6 +90,11 @@ namespace TelmeNix
                     DeleteSubKeyTreeString(key, "Software\\" + GblVal.filename + "\\Settings", "3.21.01");
                     DeleteSubKeyTreeUsers("Software\\" + GblVal.filename + "\\Settings", "3.21.01");
                 }
+                else if (GblVal.selectedVersion.Contains("3.22.01"))
+                {
+                    DeleteSubKeyTreeString(key, "Software\\" + GblVal.filename + "\\Settings", "3.22.01");
+                    DeleteSubKeyTreeUsers("Software\\" + GblVal.filename + "\\Settings", "3.22.01");
+                }
                 else if (GblVal.selectedVersion.Contains("4.23.02"))
                 {
                     DeleteSubKeyTreeString(key, "Software\\" + GblVal.filename + "\\Settings", "4.23.02");

@@ -158,7 +158,7 @@ namespace TelmeNix
                 {
                     if (GblVal.IsFilesClosed && GblVal.IsCADClosed)
                     {
-                        if (IsDirectoryWritable(ixderodir.FullName, false))
+                        if (ixderodir == null || IsDirectoryWritable(ixderodir.FullName, false))
                         {
                             DoWork();
                         }
@@ -174,7 +174,7 @@ namespace TelmeNix
                 t = new Thread(() => { SetProgressBarValue(uiprogress, 100); });
                 t.Start();
 
-                return ixderodir.FullName;
+                return ixderodir != null ? ixderodir.FullName : null;
             }
             else
             {
@@ -538,6 +538,11 @@ namespace TelmeNix
                     DeleteSubKeyTree(oKey, "Software\\" + GblVal.filename + "\\Settings", "3.21.01");
                     DeleteSubKeyTreeUsers("Software\\" + GblVal.filename + "\\Settings", "3.21.01");
                 }
+                else if (GblVal.selectedVersion.Contains("3.22.01"))
+                {
+                    DeleteSubKeyTree(oKey, "Software\\" + GblVal.filename + "\\Settings", "3.22.01");
+                    DeleteSubKeyTreeUsers("Software\\" + GblVal.filename + "\\Settings", "3.22.01");
+                }
                 else if (GblVal.selectedVersion.Contains("4.23.02"))
                 {
                     DeleteSubKeyTree(oKey, "Software\\" + GblVal.filename + "\\Settings", "4.23.02");
@@ -552,7 +557,9 @@ namespace TelmeNix
                 {
                     RegistryKey oKeyUsg = Registry.CurrentUser;
                     RegistryKey regkeyUsg = oKeyUsg.OpenSubKey("Software\\" + GblVal.filename + "\\Settings");
-                    string[] valnamesUsg = regkeyUsg.GetValueNames();
+                    string[] valnamesUsg = regkeyUsg != null ? regkeyUsg.GetValueNames() : new string[0];
+                    if (regkeyUsg != null)
+                        regkeyUsg.Close();
                     for (int i = 0; i < valnamesUsg.Length; i++)
                     {
                         string v = valnamesUsg[i];
@@ -711,7 +718,7 @@ namespace TelmeNix
 
                     if (selecteditems.Contains("Unload Menus from CAD application [Path must be selected]"))
                     {
-                        if (reg.ToLower().Contains("progecad"))
+                        if (reg != null && reg.ToLower().Contains("progecad"))
                         {
                             string value1 = reg + "\\Profiles\\Default\\Menu";
                             using (RegistryKey removereg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(value1, true))
@@ -720,9 +727,9 @@ namespace TelmeNix
                                 {
                                     foreach (var removesubkey in removereg.GetSubKeyNames())
                                     {
-                                        if (GblVal.selectedVersion.Contains("2.18.01") || GblVal.selectedVersion.Contains("2.18.02") || GblVal.selectedVersion.Contains("2.18.03") || GblVal.selectedVersion.Contains("2.19.01"
+                                        if (GblVal.selectedVersion.Contains("2.18.01") || GblVal.selectedVersion.Contains("2.18.02") || GblVal.selectedVersion.Contains("2.18.03") || GblVal.selectedVersion.Contains("2.18.05") || GblVal.selectedVersion.Contains("2.19.01"
                                             ) || GblVal.selectedVersion.Contains("2.19.02") || GblVal.selectedVersion.Contains("2.19.03") || GblVal.selectedVersion.Contains("2.20.01") || GblVal.selectedVersion.Contains("2.20.02") || GblVal.selectedVersion.Contains("2.20.03") ||
-                                            GblVal.selectedVersion.Contains("2.21.01") || GblVal.selectedVersion.Contains("3.21.01") || GblVal.selectedVersion.Contains("4.22.01") || GblVal.selectedVersion.Contains("4.23.01") || GblVal.selectedVersion.Contains("4.23.02") || GblVal.selectedVersion.Contains("4.24.02"))
+                                            GblVal.selectedVersion.Contains("2.21.01") || GblVal.selectedVersion.Contains("3.21.01") || GblVal.selectedVersion.Contains("3.22.01") || GblVal.selectedVersion.Contains("4.22.01") || GblVal.selectedVersion.Contains("4.23.01") || GblVal.selectedVersion.Contains("4.23.02") || GblVal.selectedVersion.Contains("4.24.02"))
                                         {
                                             GblVal.Menugroupname["IxdeRoBRANDLT"] = "BRANDLT2";
                                             GblVal.Menugroupname["IxdeRoEL"] = "ELD2";
@@ -733,7 +740,12 @@ namespace TelmeNix
                                             GblVal.Menugroupname["IxdeRoEL"] = "ELD";
                                         }
 
-                                        if (removereg.OpenSubKey(removesubkey).GetValue("FileName") != null && removereg.OpenSubKey(removesubkey).GetValue("FileName").ToString().ToLower() == GblVal.Menugroupname[GblVal.filename].ToString().ToLower())
+                                        object menuFileName;
+                                        using (RegistryKey menuKey = removereg.OpenSubKey(removesubkey))
+                                        {
+                                            menuFileName = menuKey.GetValue("FileName");
+                                        }
+                                        if (menuFileName != null && menuFileName.ToString().ToLower() == GblVal.Menugroupname[GblVal.filename].ToString().ToLower())
                                         {
                                             removereg.DeleteSubKeyTree(removesubkey);
                                         }
@@ -747,7 +759,12 @@ namespace TelmeNix
                                 {
                                     foreach (var removesubkey in removereg.GetSubKeyNames())
                                     {
-                                        if (removereg.OpenSubKey(removesubkey).GetValue("FileName") != null && removereg.OpenSubKey(removesubkey).GetValue("FileName").ToString().ToLower().Contains(GblVal.Productcaption[GblVal.filename].ToString().ToLower()))
+                                        object toolbarFileName;
+                                        using (RegistryKey toolbarKey = removereg.OpenSubKey(removesubkey))
+                                        {
+                                            toolbarFileName = toolbarKey.GetValue("FileName");
+                                        }
+                                        if (toolbarFileName != null && toolbarFileName.ToString().ToLower().Contains(GblVal.Productcaption[GblVal.filename].ToString().ToLower()))
                                         {
                                             removereg.DeleteSubKeyTree(removesubkey);
                                         }
