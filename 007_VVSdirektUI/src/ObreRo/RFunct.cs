@@ -16,6 +16,9 @@ namespace ObreRo {
 			catch {
 				return null;
 			}
+			finally {
+				subkey.Close();
+			}
 		}
 		public static string ReadValue(RegistryKey regGroup, string subKey, string keyName) {
 			RegistryKey okey = regGroup.OpenSubKey(subKey);
@@ -27,6 +30,9 @@ namespace ObreRo {
 			}
 			catch {
 				return null;
+			}
+			finally {
+				okey.Close();
 			}
 		}
 		public static void WriteDWordValue(RegistryKey regGroup, string subKey, string KeyName, object Value) {
@@ -82,8 +88,10 @@ namespace ObreRo {
 			try {
 				RegistryKey rkey = regGroup;
 				RegistryKey fkey = rkey.OpenSubKey(subKey + "\\" + keyName);
-				if (fkey != null)
+				if (fkey != null) {
+					fkey.Close();
 					rkey.DeleteSubKeyTree(subKey + "\\" + keyName);
+				}
 			}
 			catch (Exception ex) {
 
@@ -99,6 +107,9 @@ namespace ObreRo {
 			}
 			catch {
 				return;
+			}
+			finally {
+				ukey.Close();
 			}
 		}
 		public static string[] ReadSubKeysHKUser(string sid, string subKey) {
@@ -128,6 +139,9 @@ namespace ObreRo {
 			}
 			catch {
 				return null;
+			}
+			finally {
+				pkey.Close();
 			}
 		}
 	}
