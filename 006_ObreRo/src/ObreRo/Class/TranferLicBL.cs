@@ -175,17 +175,19 @@ namespace ObreRo.Class
 
             try
             {
-                FileStream outFile = edestFile.OpenWrite();
-                Stream aa = curAssembly.GetManifestResourceStream("ObreRo.Class." + fileName);
-
-                byte[] ba = new byte[4096];
-                int i;
-                while ((i = aa.Read(ba, 0, 4096)) > 0)
+                using (FileStream outFile = edestFile.OpenWrite())
                 {
-                    outFile.Write(ba, 0, i);
+                    Stream aa = curAssembly.GetManifestResourceStream("ObreRo.Class." + fileName);
+
+                    byte[] ba = new byte[4096];
+                    int i;
+                    while ((i = aa.Read(ba, 0, 4096)) > 0)
+                    {
+                        outFile.Write(ba, 0, i);
+                    }
+                    outFile.Close();
+                    aa.Close();
                 }
-                outFile.Close();
-                aa.Close();
             }
             catch (Exception)
             {
