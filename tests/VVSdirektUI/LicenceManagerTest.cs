@@ -117,7 +117,7 @@ namespace Tests.VVSdirektUI
                 if (target != null)
                 {
                     Action<Form> act = steps.Dequeue().Value;
-                    target.BeginInvoke((Action)(() => act(target)));
+                    target.BeginInvoke(() => act(target));
                 }
             }
             if (DateTime.Now > deadline)

@@ -21,7 +21,7 @@ namespace ObreRo
             VVSDirectUI.GblVal.version = Vars.SetupVersion;
             VVSDirectUI.GblVal.regPath = Vars.HKEY_CURRENT_USER_SETTINGS;
             App app = new App();
-            app.Run(IsInstalled() ? (Window)UnInstallWindow.getInstance() : ObreRo.MainWindow.getInstance());
+            app.Run(IsInstalled() ? UnInstallWindow.getInstance() : ObreRo.MainWindow.getInstance());
         }
 
         /// <summary>True when the uninstall key of this version or of a previous one holds its UnstLogPath.</summary>

@@ -430,7 +430,6 @@ namespace ObreRo
                             readResDestAC2017("IxdeRoVVSgetApplicationStatus.dll", Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", myAssemb);
                         AppendToRichTextBox(uiprogress.richtbk_Progress, "Extracting arx files ");
                         String AcadLspDocData = String.Empty;
-                        Boolean _isupdateAcadLspDoc = false;
                         StringBuilder sb1 = new StringBuilder();
                         FileInfo acadlsp = new FileInfo(temp[1] + "\\Support\\" + filenamelsp);
 
@@ -588,7 +587,6 @@ namespace ObreRo
                         readResDestZW("Interop.ZWCAD.dll", Vars.IxdeRopath.ToString() + "\\Interop.ZWCAD.dll", myAssemb);
                         AppendToRichTextBox(uiprogress.richtbk_Progress, "Extracting zrx files ");
                         String AcadLspDocData = String.Empty;
-                        Boolean _isupdateAcadLspDoc = false;
                         StringBuilder sb1 = new StringBuilder();
                         FileInfo acadlsp = new FileInfo(temp[1] + "\\Support\\" + filenamelsp);
 
@@ -848,7 +846,6 @@ namespace ObreRo
                         readResDestBCAD("IxdeRoVVSgetApplicationStatus.dll", Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", myAssemb);
                         AppendToRichTextBox(uiprogress.richtbk_Progress, "Extracting brx files ");
                         String AcadLspDocData = String.Empty;
-                        Boolean _isupdateAcadLspDoc = false;
                         StringBuilder sb1 = new StringBuilder();
                         FileInfo acadlsp = new FileInfo(temp[1] + "\\" + filenamelsp);
                         try

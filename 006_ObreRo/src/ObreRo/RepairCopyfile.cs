@@ -1846,7 +1846,6 @@ namespace ObreRo
             // Receives the current text of the product's startup file so the load line can be
             // prepended without losing its existing content.
             string input = string.Empty;
-            bool loadstartupandarx = false;
             StringBuilder startupscript = new StringBuilder();
 
             // Startup file path is element 1's folder plus "\Support\" plus the name picked above.
@@ -2053,7 +2052,6 @@ namespace ObreRo
             readResDestZW("Interop.ZWCAD.dll", Vars.IxdeRopath.ToString() + "\\Interop.ZWCAD.dll", executingAssembly);
 
             string input = string.Empty;
-            bool loadstartupandarx = false;
             StringBuilder startupscript = new StringBuilder();
 
             // The read of the startup file follows the same pattern as the first branch: create it
@@ -2346,7 +2344,6 @@ namespace ObreRo
             readResDestBCAD("WPFControlsVVS.dll", Vars.IxdeRopath.ToString() + "\\WPFControlsVVS.dll", executingAssembly);
             readResDestBCAD("IxdeRoVVSgetApplicationStatus.dll", Vars.IxdeRopath.ToString() + "\\IxdeRoVVSgetApplicationStatus.dll", executingAssembly);
             string input = string.Empty;
-            bool loadstartupandarx = false;
             StringBuilder startupscript = new StringBuilder();
 
             // Read as in the other branches, but from the product folder root, since

@@ -161,8 +161,6 @@ namespace ObreRo
  
         void UpdateMainWindowAfterUninstall(string msg)
         {
-            bool fFinish = true;
-
             Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background, new System.Threading.SendOrPostCallback((object arg) =>
             {
                 this.lbl_uninstall.Content = msg;

@@ -481,7 +481,7 @@ namespace TorbeRex.Updater
                                     }
                                 }
                             }
-                            UpdateProgress(((float)zipInStream.Position / (float)fileStreamIn.Length) * 100);
+                            UpdateProgress(((float)zipInStream.Position / fileStreamIn.Length) * 100);
                             Thread.Sleep(extraWaitMilliseconds);
                         }
                     }
@@ -523,7 +523,6 @@ namespace TorbeRex.Updater
 
         private void UpdateProgress(float percent)
         {
-            bool force = true;
             Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)(delegate(object arg)
             {
                 progressBar1.Value = (double)percent;
@@ -531,16 +530,14 @@ namespace TorbeRex.Updater
         }
         private void UpdateText(System.Windows.Controls.Label ctrl, String msg)
         {
-            bool force = true;
             Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)(delegate(object arg)
             {
-                ctrl.Content = (object)msg;
+                ctrl.Content = msg;
             }), null);
         }
         
         private void SetVisiblity(UIElement ctrl, Visibility visible)
         {
-            bool force = true;
             Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)(delegate(object arg)
             {
                 ctrl.Visibility = visible;
@@ -670,7 +667,6 @@ namespace TorbeRex.Updater
 
         private void Finish()
         {
-            bool force = true;
             Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)(delegate(object arg)
             {
                 UpdateProgress(100f);
