@@ -118,11 +118,11 @@ namespace quavito
                             DLLWraper.GetTexHeightList();
 
                             List<HeightItem> TexHeightForCombo = new List<HeightItem>();
-                            List<HeightItem> CustomTextHeight = DLLWraper.currentHeightList.Where(v => v.IsCustom == false).ToList();
-                            List<HeightItem> CustomeData = DLLWraper.currentHeightList.Where(v => v.IsCustom == true).OrderBy(v => GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
+                            List<HeightItem> StandardTextHeight = DLLWraper.currentHeightList.Where(v => v.IsCustom == false).ToList();
+                            List<HeightItem> CustomTextHeight = DLLWraper.currentHeightList.Where(v => v.IsCustom == true).OrderBy(v => GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
 
+                            TexHeightForCombo.AddRange(StandardTextHeight);
                             TexHeightForCombo.AddRange(CustomTextHeight);
-                            TexHeightForCombo.AddRange(CustomeData);
                             TexHeightForCombo.Add(new HeightItem { DisplayMember = "?", ValueMember = "?" });
                             TexHeightForCombo.Add(new HeightItem { DisplayMember = "Redigera / Tabort", ValueMember = "10" });
 
