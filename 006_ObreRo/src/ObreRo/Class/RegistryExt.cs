@@ -97,7 +97,7 @@ namespace ObreRo.Class
 			}
 		}
 
-        public static bool GetOSFriendlyName()
+        public static bool IsWindows7OrLater()
         {
             string result = string.Empty;
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
