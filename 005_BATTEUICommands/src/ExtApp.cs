@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Windows;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using Exception = System.Exception;
 using TransactionManager = Autodesk.AutoCAD.DatabaseServices.TransactionManager;
@@ -327,8 +328,8 @@ namespace BATTEUICommands
 
                             Extents3d ext = GetEntityExtents(h);
 
-                            string inptmin = "(list " + ext.MinPoint.X.ToString("0.0000") + " " + ext.MinPoint.Y.ToString("0.0000") + " " + ext.MinPoint.Z.ToString("0.0000") + ")";
-                            string inptmax = "(list " + ext.MaxPoint.X.ToString("0.0000") + " " + ext.MaxPoint.Y.ToString("0.0000") + " " + ext.MaxPoint.Z.ToString("0.0000") + ")";
+                            string inptmin = "(list " + ext.MinPoint.X.ToString("0.0000", CultureInfo.InvariantCulture) + " " + ext.MinPoint.Y.ToString("0.0000", CultureInfo.InvariantCulture) + " " + ext.MinPoint.Z.ToString("0.0000", CultureInfo.InvariantCulture) + ")";
+                            string inptmax = "(list " + ext.MaxPoint.X.ToString("0.0000", CultureInfo.InvariantCulture) + " " + ext.MaxPoint.Y.ToString("0.0000", CultureInfo.InvariantCulture) + " " + ext.MaxPoint.Z.ToString("0.0000", CultureInfo.InvariantCulture) + ")";
 
 
                             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(zwin " + inptmin + " " + inptmax + ") ", true, false, false);
@@ -636,7 +637,7 @@ namespace BATTEUICommands
                                             }
                                         }
 
-                                        if (bref != null && ent.GetRXClass().Name == "AcDbBlockReference" && string.IsNullOrEmpty(block_handle) | isblockfound)
+                                        if (bref != null && ent.GetRXClass().Name == "AcDbBlockReference" && string.IsNullOrEmpty(block_handle) & string.IsNullOrEmpty(rblockName) | isblockfound)
                                         {
                                             ObjectId btrId = bref.BlockTableRecord;
                                             BlockTableRecord btr = (BlockTableRecord)tm.GetObject(btrId, OpenMode.ForRead);
@@ -746,10 +747,14 @@ namespace BATTEUICommands
                                                 isblockfound = true;
                                             }
                                         }
+                                        if (ent is BlockReference && !string.IsNullOrEmpty(rblockName) && ((BlockReference)ent).Name.ToLower().Equals(rblockName.ToLower()))
+                                        {
+                                            isblockfound = true;
+                                        }
 
 
                                         // BlockReference
-                                        if (ent is BlockReference && string.IsNullOrEmpty(block_handle) | isblockfound)
+                                        if (ent is BlockReference && string.IsNullOrEmpty(block_handle) & string.IsNullOrEmpty(rblockName) | isblockfound)
                                         {
                                             BlockReference bref = (BlockReference)ent;
                                             ObjectId btrId = bref.BlockTableRecord;
@@ -890,7 +895,7 @@ namespace BATTEUICommands
                                             }
                                         }
 
-                                        if (bref != null && ent.GetRXClass().Name == "AcDbBlockReference" && string.IsNullOrEmpty(block_handle) | isblockfound)
+                                        if (bref != null && ent.GetRXClass().Name == "AcDbBlockReference" && string.IsNullOrEmpty(block_handle) & string.IsNullOrEmpty(rblockName) | isblockfound)
                                         {
                                             ObjectId btrId = bref.BlockTableRecord;
                                             BlockTableRecord btr = (BlockTableRecord)tm.GetObject(btrId, OpenMode.ForRead);
@@ -1000,10 +1005,14 @@ namespace BATTEUICommands
                                                 isblockfound = true;
                                             }
                                         }
+                                        if (ent is BlockReference && !string.IsNullOrEmpty(rblockName) && ((BlockReference)ent).Name.ToLower().Equals(rblockName.ToLower()))
+                                        {
+                                            isblockfound = true;
+                                        }
 
 
                                         // BlockReference
-                                        if (ent is BlockReference && string.IsNullOrEmpty(block_handle) | isblockfound)
+                                        if (ent is BlockReference && string.IsNullOrEmpty(block_handle) & string.IsNullOrEmpty(rblockName) | isblockfound)
                                         {
                                             BlockReference bref = (BlockReference)ent;
                                             ObjectId btrId = bref.BlockTableRecord;
@@ -1139,7 +1148,7 @@ namespace BATTEUICommands
                                         }
                                     }
 
-                                    if (bref != null && ent.GetRXClass().Name == "AcDbBlockReference" && string.IsNullOrEmpty(block_handle) | isblockfound)
+                                    if (bref != null && ent.GetRXClass().Name == "AcDbBlockReference" && string.IsNullOrEmpty(block_handle) & string.IsNullOrEmpty(rblockName) | isblockfound)
                                     {
                                         ObjectId btrId = bref.BlockTableRecord;
                                         BlockTableRecord btr = (BlockTableRecord)tm.GetObject(btrId, OpenMode.ForRead);
@@ -1252,10 +1261,14 @@ namespace BATTEUICommands
                                             isblockfound = true;
                                         }
                                     }
+                                    if (ent is BlockReference && !string.IsNullOrEmpty(rblockName) && ((BlockReference)ent).Name.ToLower().Equals(rblockName.ToLower()))
+                                    {
+                                        isblockfound = true;
+                                    }
 
 
                                     // BlockReference
-                                    if (ent is BlockReference && string.IsNullOrEmpty(block_handle) | isblockfound)
+                                    if (ent is BlockReference && string.IsNullOrEmpty(block_handle) & string.IsNullOrEmpty(rblockName) | isblockfound)
                                     {
                                         BlockReference bref = (BlockReference)ent;
                                         ObjectId btrId = bref.BlockTableRecord;
@@ -1778,7 +1791,7 @@ namespace BATTEUICommands
                                     try
                                     {
                                         AttributeReference pAttr = (AttributeReference)tr.GetObject(pObjID, OpenMode.ForWrite);
-                                        if (pAttr.Tag.ToLower() == att.attribute_tag.ToLower())
+                                        if (pAttr.Tag.ToLower() == att.attribute_tag.ToLower() && pBlkRef.Handle.ToString() == att.attribute_block_handle)
                                         {
                                             Handle e1 = pAttr.Handle;
 

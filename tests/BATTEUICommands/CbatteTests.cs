@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
@@ -76,15 +78,25 @@ namespace Tests.BATTEUICommands
         {
             using (var s = new PlugInSession())
             {
-                s.Doc.Editor.Picks.Enqueue(new[] { "2B0" });
-                string result = s.Run("c:cbatte", null,
-                    f => UserScript.Click(f, "buttonSelect"),
-                    f => UserScript.Click(f, "buttonOk"),
-                    f => UserScript.Click(f, "buttonZoom"));
+                s.Doc.Editor.Picks.Enqueue(new[] { "2C0" });
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("sv-SE");
+                string result;
+                try
+                {
+                    result = s.Run("c:cbatte", null,
+                        f => UserScript.Click(f, "buttonSelect"),
+                        f => UserScript.Click(f, "buttonOk"),
+                        f => UserScript.Click(f, "buttonZoom"));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Assert.Equal("((5010,0))", result);
-                Assert.Equal("[frmSelect] IxdeRo EL - ROOM (2B0)\n    NO | Room number | 101", s.Script.Seen[1]);
-                Assert.EndsWith("Batch attributes\n    Model | ROOM | NO | Room number | 101", s.Script.Seen[2]);
-                Assert.Equal("(zwin (list 8.0000 8.0000 0.0000) (list 16.0000 14.0000 0.0000)) ", s.Doc.CommandLine.Last());
+                Assert.Equal("[frmSelect] IxdeRo EL - ROOM (2C0)\n    NO | Room number | 102", s.Script.Seen[1]);
+                Assert.EndsWith("Batch attributes\n    Model | ROOM | NO | Room number | 102", s.Script.Seen[2]);
+                Assert.Equal("(zwin (list 28.0000 8.0000 0.0000) (list 36.0000 14.0000 0.0000)) ", s.Doc.CommandLine.Last());
             }
         }
 
@@ -100,19 +112,22 @@ namespace Tests.BATTEUICommands
             }
         }
 
-        [Fact]
-        public void SelectM_PicksInFirstDrawingOfFolder_AndShowsThatBlockAcrossDrawings()
+        [Theory]
+        [InlineData("2A0", "A.dwg | Model | TITLE | NAME | Drawing name | Ground floor\n", "B.dwg | Layout1 | TITLE | REV | Revision | C", "| ROOM |")]
+        [InlineData("2B0", "A.dwg | Model | ROOM | NO | Room number | 101\n", "B.dwg | Model | ROOM | NO | Room number | 201", "| TITLE |")]
+        public void SelectM_PicksInFirstDrawingOfFolder_AndShowsOnlyThatBlockAcrossDrawings(string handle, string first, string other, string otherBlock)
         {
             using (var s = new PlugInSession())
             {
                 s.ChooseFolder(1);
                 string result = s.Run("c:cbatte", null,
-                    f => { QueuePickInNextDocument("2A0"); UserScript.Click(f, "buttonSelect"); },
+                    f => { QueuePickInNextDocument(handle); UserScript.Click(f, "buttonSelect"); },
                     f => UserScript.Click(f, "buttonOk"));
                 Assert.Equal("((5010,0))", result);
                 string folderForm = s.Script.Seen[2];
-                Assert.Contains("A.dwg | Model | TITLE | NAME | Drawing name | Ground floor\n", folderForm);
-                Assert.Contains("B.dwg | Layout1 | TITLE | REV | Revision | C", folderForm);
+                Assert.Contains(first, folderForm);
+                Assert.Contains(other, folderForm);
+                Assert.DoesNotContain(otherBlock, folderForm);
             }
         }
 
