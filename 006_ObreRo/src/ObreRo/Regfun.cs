@@ -654,7 +654,7 @@ namespace ObreRo
                     {
                     }
                 }
-                if (pcpFolder != null && pcpFolder != string.Empty && Vars.IsRepairMode != InstallMode.Install)
+                if (pcpFolder != null && pcpFolder != string.Empty && Vars.IsRepairMode == InstallMode.Repair)
                 {
                     try
                     {
@@ -957,7 +957,7 @@ namespace ObreRo
                     }
                 }
 
-                if (pcpFolder != null && pcpFolder != string.Empty && Vars.IsRepairMode != InstallMode.Install)
+                if (pcpFolder != null && pcpFolder != string.Empty && Vars.IsRepairMode == InstallMode.Repair)
                 {
                     try
                     {
