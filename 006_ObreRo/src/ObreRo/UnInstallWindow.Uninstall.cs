@@ -155,6 +155,7 @@ namespace ObreRo
             AsyncResult result = (AsyncResult)ar;
             AsyncUnInstall del = (AsyncUnInstall)result.AsyncDelegate;
             bool flag = del.EndInvoke(ar);
+            if (!flag) return;
             Thread thread = new Thread(() => UpdateMainWindowAfterUninstall("Uninstalled Successfully Completed"));
             thread.Start();
         }
@@ -217,6 +218,7 @@ namespace ObreRo
         {
 
 
+            Vars.UnInstallResult = true;
             string registrypath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             updateStatus("Deleting Registry Entries...");
             string selectedversion = RFunct.ReadValue(Registry.LocalMachine, registrypath + "\\" + Vars.vvsdirektVersion, "UnstLogPath");
@@ -491,8 +493,6 @@ namespace ObreRo
             }
 
             updateStatus("");
-
-            Vars.UnInstallResult = true;
 
             DirectoryInfo d1 = new DirectoryInfo(uninlogFile.Directory.FullName + "\\IxdeRoPDFWriter");
             if (d1.Exists)
