@@ -224,6 +224,11 @@ namespace TorbeRex.Updater
                             {
                                 client.DownloadFileAsync(new Uri((string)xml.Root.Element("bcad_v24_x64_download")), ZipFile);
                             }
+                            else
+                            {
+                                UpdateText(lblStatus, "Error: nedladdning avbröts");
+                                Updating = false;
+                            }
                         }
                         else
                         {
@@ -262,6 +267,11 @@ namespace TorbeRex.Updater
                             else if (registerData.Last().ToLower().Contains("v24"))
                             {
                                 client.DownloadFileAsync(new Uri((string)xml.Root.Element("bcad_v24_x86_download")), ZipFile);
+                            }
+                            else
+                            {
+                                UpdateText(lblStatus, "Error: nedladdning avbröts");
+                                Updating = false;
                             }
                         }
 
@@ -406,6 +416,11 @@ namespace TorbeRex.Updater
                             {
                                 client.DownloadFileAsync(new Uri((string)xml.Root.Element("acad_r24_x86_download")), ZipFile);
                             }
+                        }
+                        else
+                        {
+                            UpdateText(lblStatus, "Error: nedladdning avbröts");
+                            Updating = false;
                         }
 
                     }
