@@ -2,7 +2,8 @@
  * Copies resources embedded in the running assembly onto disk, one file per call, into the folders
  * of the supported CAD programs and versions. Each copy method first deletes any file already at
  * the target, then opens a new file and streams the resource into it in 4096-byte chunks. The
- * resource is found by a fixed name prefix per method plus the given fileName. Failures become
+ * resource is found by a fixed name prefix per method plus the given fileName; readRes looks it up
+ * before the delete and keeps the old file when there is none. Failures become
  * message boxes instead of exceptions. In repair mode a file that cannot be deleted ends the whole
  * process, and readRes also clears the shared Vars.UnInstallResult flag when access is denied.
  */
@@ -66,10 +67,65 @@ namespace ObreRo
             // Entry log line; the matching exit log at the end is reached only when the copy
             // succeeds, so a missing exit line marks an aborted copy.
             LogBL.WriteLog("readRes(string fileName, string desPath, Assembly curAssembly) ");
+            // Brand resources are tried first with the exact fileName.
+            // GetManifestResourceStream matches names case-sensitively, which is why drawings
+            // need the casing variants below.
+            Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
+            // The fallback chain runs only for names ending in .dwg in any casing and only
+            // when no Brand resource matched. A name with another extension gets the Brand
+            // lookup alone.
+            if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
+            {
+                // First fallback: the same name unchanged, under the dwg prefix.
+                resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
+                if (resFileStream == null)
+                {
+                    // Lower-cases both base and extension. Split('.') cuts at every dot and
+                    // only parts 0 and 1 are used, so for Pump.Dwg this tries
+                    // ObreRo.dwg.pump.dwg, but for Pump.v2.dwg it tries
+                    // ObreRo.dwg.pump.v2.
+                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
+                    if (resFileStream == null)
+                    {
+                        // Lower-case base with the extension in its original casing: Pump.Dwg
+                        // becomes ObreRo.dwg.pump.Dwg.
+                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
+                        if (resFileStream == null)
+                        {
+                            // Original base with the upper-case DWG constant: Pump.Dwg becomes
+                            // ObreRo.dwg.Pump.DWG.
+                            resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
+                            if (resFileStream == null)
+                            {
+                                // Upper-case base with a lower-case extension: Pump.Dwg
+                                // becomes ObreRo.dwg.PUMP.dwg.
+                                resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0]+".dwg");
+                                if (resFileStream == null)
+                                {
+                                    // Upper-case base and extension: Pump.Dwg becomes
+                                    // ObreRo.dwg.PUMP.DWG, the last casing tried in the
+                                    // chain.
+                                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + DWG);
+                                }
+                            }
+                        }
+                    }
+
+                }
+
+            }
+            // Runs only when every lookup above found nothing, and repeats the original-base
+            // plus .DWG form once more.
+            if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
+            {
+            
+                resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
+            }
             // The old file must go first because FileInfo.OpenWrite opens an existing file without
             // truncating it, so a shorter new resource would leave stale bytes from the old file
-            // at its end.
-            if (file.Exists)
+            // at its end. When no resource was found, the old file is kept as it is and the copy
+            // below fails into the catch.
+            if (file.Exists && resFileStream != null)
             {
                 try
                 {
@@ -138,63 +194,9 @@ namespace ObreRo
             {
                 
                 // Creates a new empty file, because the old one was deleted above or never
-                // existed.
+                // existed; with no resource found it opens the kept file without changing it.
                 using (FileStream fs = file.OpenWrite())
                 {
-                    // Brand resources are tried first with the exact fileName.
-                    // GetManifestResourceStream matches names case-sensitively, which is why drawings
-                    // need the casing variants below.
-                    Stream resFileStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
-                    // The fallback chain runs only for names ending in .dwg in any casing and only
-                    // when no Brand resource matched. A name with another extension gets the Brand
-                    // lookup alone.
-                    if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
-                    {
-                        // First fallback: the same name unchanged, under the dwg prefix.
-                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
-                        if (resFileStream == null)
-                        {
-                            // Lower-cases both base and extension. Split('.') cuts at every dot and
-                            // only parts 0 and 1 are used, so for Pump.Dwg this tries
-                            // ObreRo.dwg.pump.dwg, but for Pump.v2.dwg it tries
-                            // ObreRo.dwg.pump.v2.
-                            resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
-                            if (resFileStream == null)
-                            {
-                                // Lower-case base with the extension in its original casing: Pump.Dwg
-                                // becomes ObreRo.dwg.pump.Dwg.
-                                resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
-                                if (resFileStream == null)
-                                {
-                                    // Original base with the upper-case DWG constant: Pump.Dwg becomes
-                                    // ObreRo.dwg.Pump.DWG.
-                                    resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
-                                    if (resFileStream == null)
-                                    {
-                                        // Upper-case base with a lower-case extension: Pump.Dwg
-                                        // becomes ObreRo.dwg.PUMP.dwg.
-                                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0]+".dwg");
-                                        if (resFileStream == null)
-                                        {
-                                            // Upper-case base and extension: Pump.Dwg becomes
-                                            // ObreRo.dwg.PUMP.DWG, the last casing tried in the
-                                            // chain.
-                                            resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + DWG);
-                                        }
-                                    }
-                                }
-                            }
-
-                        }
-
-                    }
-                    // Runs only when every lookup above found nothing, and repeats the original-base
-                    // plus .DWG form once more.
-                    if (fileName.ToLower().EndsWith(".dwg") && resFileStream == null)
-                    {
-                    
-                        resFileStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + DWG);
-                    }
                     // Fixed 4096-byte buffer, so a large drawing is never held in memory whole.
                     byte[] buffer = new byte[4096];
                     int bytesRead;

@@ -4,8 +4,8 @@
  * target, delete an existing file, open the target for writing, fetch a resource stream by its
  * dotted folder-style name, then copy it across in 4096-byte chunks. The methods differ mainly in
  * the resource prefix they read from. readRes is the only one that joins a folder with the file
- * name, logs, tries several letter-case spellings for drawings and handles access-denied
- * separately. Failures are reported through dialogs rather than return values, and the shared Vars
+ * name, logs, tries several letter-case spellings for drawings, fetches the resource before it
+ * deletes, and handles access-denied separately. Failures are reported through dialogs rather than return values, and the shared Vars
  * state decides whether a locked file ends the whole process or only the current call.
  */
 using System;
@@ -34,11 +34,67 @@ namespace ObreRo
             // entry is reached only when every step before it finished without an exception, so a
             // start entry with no matching end marks a copy that failed or returned early.
             LogBL.WriteLog("readRes(string fileName, string desPath, Assembly curAssembly) ");
+            // Manifest resource names are the default namespace, the folder path with dots and
+            // the file name, and the lookup is case-sensitive. A file named Pipe.dwg is
+            // therefore looked up as ObreRo.Brand.Pipe.dwg. GetManifestResourceStream
+            // returns null when no resource has exactly that name.
+            Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
+            // The extension test lowers the name first, so .dwg, .Dwg and .DWG all enter the
+            // fallback search. For any other extension, a null from the Brand lookup goes
+            // straight to the copy loop. Reading the null stream there throws, and the outer
+            // catch shows the dialog.
+            if (fileName.ToLower().EndsWith(".dwg") && inStream == null)
+            {
+                // The dwg folder is tried next, with the name exactly as the caller gave it.
+                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
+
+                if (inStream == null)
+                {
+                    // Each later step rebuilds the name from the text before the first dot and
+                    // the text after it, changing only letter case, which assumes the name has
+                    // a single dot. For Pipe.Dwg this step tries ObreRo.dwg.Pipe.dwg,
+                    // keeping the base name and lowering the extension.
+                    inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
+                    if (inStream == null)
+                    {
+                        // Both parts are lowered, so Pipe.Dwg is tried as
+                        // ObreRo.dwg.pipe.dwg.
+                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
+                        if (inStream == null)
+                        {
+                            // The base name is lowered and the extension kept as given, so
+                            // Pipe.Dwg is tried as ObreRo.dwg.pipe.Dwg.
+                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
+                            if (inStream == null)
+                            {
+                                // The base name is kept as given and the extension is fixed to
+                                // upper case, so Pipe.Dwg is tried as ObreRo.dwg.Pipe.DWG.
+                                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + ".DWG");
+                                if (inStream == null)
+                                {
+                                    // The base name is upper-cased and a lower-case extension
+                                    // added, so Pipe.Dwg is tried as ObreRo.dwg.PIPE.dwg.
+                                    inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".dwg");
+                                    if (inStream == null)
+                                    {
+                                        // The last spelling is all upper case,
+                                        // ObreRo.dwg.PIPE.DWG. If this also returns null,
+                                        // inStream stays null and the first Read below throws
+                                        // into the catch.
+                                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".DWG");
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
             // The old file is removed before writing because FileInfo.OpenWrite opens an existing
             // file without truncating it. If a shorter resource were written over a longer file,
             // the old file's trailing bytes would stay in place. When the target does not exist
-            // yet, the delete step is skipped and OpenWrite creates the file.
-            if (outFile.Exists)
+            // yet, the delete step is skipped and OpenWrite creates the file. When no resource was
+            // found, the old file is kept as it is and the copy below fails into the catch.
+            if (outFile.Exists && inStream != null)
             {
                 try
                 {
@@ -109,61 +165,6 @@ namespace ObreRo
                 // must exist before this call.
                 using (FileStream outStream = outFile.OpenWrite())
                 {
-                    // Manifest resource names are the default namespace, the folder path with dots and
-                    // the file name, and the lookup is case-sensitive. A file named Pipe.dwg is
-                    // therefore looked up as ObreRo.Brand.Pipe.dwg. GetManifestResourceStream
-                    // returns null when no resource has exactly that name.
-                    Stream inStream = curAssembly.GetManifestResourceStream("ObreRo.Brand." + fileName);
-                    // The extension test lowers the name first, so .dwg, .Dwg and .DWG all enter the
-                    // fallback search. For any other extension, a null from the Brand lookup goes
-                    // straight to the copy loop. Reading the null stream there throws, and the outer
-                    // catch shows the dialog.
-                    if (fileName.ToLower().EndsWith(".dwg") && inStream == null)
-                    {
-                        // The dwg folder is tried next, with the name exactly as the caller gave it.
-                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName);
-
-                        if (inStream == null)
-                        {
-                            // Each later step rebuilds the name from the text before the first dot and
-                            // the text after it, changing only letter case, which assumes the name has
-                            // a single dot. For Pipe.Dwg this step tries ObreRo.dwg.Pipe.dwg,
-                            // keeping the base name and lowering the extension.
-                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
-                            if (inStream == null)
-                            {
-                                // Both parts are lowered, so Pipe.Dwg is tried as
-                                // ObreRo.dwg.pipe.dwg.
-                                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.ToLower().Split('.')[1]);
-                                if (inStream == null)
-                                {
-                                    // The base name is lowered and the extension kept as given, so
-                                    // Pipe.Dwg is tried as ObreRo.dwg.pipe.Dwg.
-                                    inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToLower().Split('.')[0] + "." + fileName.Split('.')[1]);
-                                    if (inStream == null)
-                                    {
-                                        // The base name is kept as given and the extension is fixed to
-                                        // upper case, so Pipe.Dwg is tried as ObreRo.dwg.Pipe.DWG.
-                                        inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.Split('.')[0] + ".DWG");
-                                        if (inStream == null)
-                                        {
-                                            // The base name is upper-cased and a lower-case extension
-                                            // added, so Pipe.Dwg is tried as ObreRo.dwg.PIPE.dwg.
-                                            inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".dwg");
-                                            if (inStream == null)
-                                            {
-                                                // The last spelling is all upper case,
-                                                // ObreRo.dwg.PIPE.DWG. If this also returns null,
-                                                // inStream stays null and the first Read below throws
-                                                // into the catch.
-                                                inStream = curAssembly.GetManifestResourceStream("ObreRo.dwg." + fileName.ToUpper().Split('.')[0] + ".DWG");
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
                     // At most 4096 bytes move per pass, so a resource of any size is streamed without
                     // being loaded whole into memory.
                     byte[] buffer = new byte[4096];
